@@ -1,0 +1,13 @@
+namespace DraroZo
+{
+    /// <summary>
+    /// Implemented per platform to report screen density for scaling.
+    /// </summary>
+    public interface IDeviceDisplay
+    {
+        /// <summary>
+        /// get the screen densitty of the platform
+        /// </summary>
+        int GetDisplayDpi();
+    }
+}
