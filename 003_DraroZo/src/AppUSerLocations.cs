@@ -1,4 +1,3 @@
-using PCLStorage;
 using System;
 
 namespace DraroZo

@@ -7,13 +7,6 @@ using Xamarin.Forms.Maps;
 namespace DraroZo
 {
     public delegate void MapFeaturesHandler(bool IsTrafficVisible, bool IsStartStopOnly);
-    public delegate void FenceSelectedHandler(Fence fence);
-    public delegate void DeviceSelectedHandler(CMDevice Device);
-    public delegate void HistoryUpdatedHandler(Data[] NewHistory);
-    public delegate void RouteUpdatedHandler(List<Location> NewHistory);
-    public delegate void FencesUpdatedHandler(List<Fence> NewFences);
-    public delegate void FenceRadiusChangedHandler(Fence Fence, double Radius);
-    public delegate void EditingFenceHandler(Fence Fence, bool IsEditing);
 
     public class CMMap : Xamarin.Forms.Maps.Map
     {
@@ -150,6 +143,50 @@ namespace DraroZo
         {
             // This always frames a one-mile radius around the given position.
             MoveToRegion(MapSpan.FromCenterAndRadius(Location, Distance.FromMiles(1)));
+        }
+
+        /// <summary>
+        /// Frames every pin on the map (pins at exactly 0,0 are left out, as SelectAll does).
+        /// </summary>
+        public void FollowAll()
+        {
+            MoveToFit(Pins.Select(x => x.Position).Where(x => x.Latitude != 0.0 && x.Longitude != 0.0).ToList());
+        }
+
+        /// <summary>
+        /// Frames the selected device together with the phone's own position.
+        /// </summary>
+        public void FollowOut()
+        {
+            List<Position> lPositions = new List<Position>();
+            if (App.Api.SelectedDevice != null)
+            {
+                lPositions.Add(new Position(App.Api.SelectedDevice.Lat, App.Api.SelectedDevice.Lon));
+            }
+            if (App.Instance.CurrentLocation != null)
+            {
+                lPositions.Add(new Position(App.Instance.CurrentLocation.Latitude, App.Instance.CurrentLocation.Longitude));
+            }
+            MoveToFit(lPositions);
+        }
+
+        /// <summary>
+        /// Centres on the middle of the positions' bounding box, with the farthest corner padded
+        /// by 20% and at least a one-mile radius. Nothing moves when there are no positions.
+        /// </summary>
+        private void MoveToFit(List<Position> Positions)
+        {
+            if (Positions.Count == 0)
+            {
+                return;
+            }
+            double lMinLat = Positions.Min(x => x.Latitude);
+            double lMaxLat = Positions.Max(x => x.Latitude);
+            double lMinLon = Positions.Min(x => x.Longitude);
+            double lMaxLon = Positions.Max(x => x.Longitude);
+            Position lCenter = new Position((lMinLat + lMaxLat) / 2, (lMinLon + lMaxLon) / 2);
+            double lRadius = Math.Max(GetDistance(lCenter.Latitude, lCenter.Longitude, lMinLat, lMinLon), GetDistance(lCenter.Latitude, lCenter.Longitude, lMaxLat, lMaxLon)) * 1.2;
+            MoveToRegion(MapSpan.FromCenterAndRadius(lCenter, Distance.FromKilometers(Math.Max(lRadius, Distance.FromMiles(1).Kilometers))));
         }
 
         public Data[] Waypoints

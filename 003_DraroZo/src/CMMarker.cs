@@ -4,8 +4,6 @@ using Xamarin.Forms;
 
 namespace DraroZo
 {
-    public delegate void MarkerMovedHandler(CMMarker Marker);
-    public delegate void MarkerUpdatedHandler(CMMarker Marker,Byte[] Image);
     /// <summary>
     /// Map pin carrying a record id, fence and user flags, and a colour for the accuracy circle.
     /// </summary>

@@ -109,7 +109,7 @@ namespace DraroZo
 				// The first check runs at once. The timer only repeats it while the embedded map
 				// page is still loading.
 				WaitForScript();
-				Device.StartTimer(TimeSpan.FromSeconds(0.5), () =>
+				Xamarin.Forms.Device.StartTimer(TimeSpan.FromSeconds(0.5), () =>
 				{
 					if (!mPageReady)
 					{
@@ -234,8 +234,8 @@ namespace DraroZo
 					}
 					LoadFences();
 
-					if (Device.RuntimePlatform == Device.iOS &&
-						Device.Idiom == TargetIdiom.Phone)
+					if (Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.iOS &&
+						Xamarin.Forms.Device.Idiom == TargetIdiom.Phone)
 					{
 						// The zoom is applied after the fences are requested, and only on iOS
 						// phones.

@@ -8,7 +8,7 @@ namespace DraroZo
     /// Holds the popup's title, text and button labels; showing it is left to the platform's
     /// IEntryPopupLoader, which reports back through PopupClosed.
     /// </summary>
-    public class EntryPopup
+    public partial class EntryPopup
     {
         public event EventHandler<EntryPopupClosedArgs> PopupClosed;
 

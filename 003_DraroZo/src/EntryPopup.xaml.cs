@@ -15,5 +15,13 @@ namespace DraroZo
             InitializeComponent();
             Loader.ShowPopup(this);
         }
+
+        /// <summary>
+        /// The popup has no XAML: it starts untitled with the default buttons.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            Buttons = new System.Collections.Generic.List<string> { "OK", "Cancel" };
+        }
     }
 }

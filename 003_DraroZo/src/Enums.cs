@@ -121,7 +121,14 @@ namespace DraroZo
         /// <summary>
         /// FenceOut is 998, distinct from FenceBreach at 97.
         /// </summary>
-        FenceOut = 998
+        FenceOut = 998,
+        /// <summary>
+        /// The history map's names for Start, Stop and Position (the start, stop and heading
+        /// markers).
+        /// </summary>
+        English = Start,
+        STP = Stop,
+        Status = Position
     }       // Messagetype
 
     public enum PositionTypes
@@ -274,7 +281,13 @@ namespace DraroZo
     {
         FollowOff,
         FollowOn,
-        FollowMe
+        FollowMe,
+        FollowOut,
+        FollowAll,
+        /// <summary>
+        /// The home map's name for FollowOn: the map follows the selected device.
+        /// </summary>
+        FollowDevice = FollowOn
     }
     public enum WhiteLabelEnum
     {

@@ -1,4 +1,3 @@
-using Location;
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

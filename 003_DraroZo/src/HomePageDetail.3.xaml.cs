@@ -10,6 +10,46 @@ namespace DraroZo
 {
     public partial class HomePageDetail : ContentPage
     {
+        private Grid MainGrid;
+        private Grid DeviceGrid;
+        private CMPicker cmbGroups;
+        private NativeListView lvwDevices;
+        private Grid MapGrid;
+        private Image imgBack;
+        private CMPicker cmbDevices;
+        private Image imgDevice;
+        private Image imgHistory;
+        private Image imgCommands;
+        private ScrollView AuxScroll;
+        private StackLayout ExtrasGrid;
+        private CMMap MainMap;
+        private StackLayout MapStack;
+        private StackLayout FlyoutStack;
+        private Image imgArm;
+        private Image imgFollow;
+        private Image imgMapType;
+        private Image imgTraffic;
+        private Image imgRoute;
+        private Image imgStreet;
+        private Image imgFence;
+        private Image imgCamera;
+        private Image imgFlyout;
+        private StackLayout MapDevStatusIcons;
+        private Image imgSpeed;
+        private Image imgHeading;
+        private Grid lblBattery;
+        private Image imgBattery;
+        private Grid lblAccuracy;
+        private Image imgAccuracy;
+        private ActivityIndicator actLoading;
+        private Image imgMenu;
+        private CMBackDrop cmbDevice;
+        private Grid ListGrid;
+        private CMTextBox txtSearch;
+        private Image imgClearFilter;
+        private Image imgFilter;
+        private Label lblBanner;
+
         /// <summary>
         /// Builds the page in code; MapGrid spans all three rows, and the header is added after it
         /// so it draws on top.
@@ -82,11 +122,7 @@ namespace DraroZo
             };
             Grid.SetRow(lvwDevices, 0);
             Grid.SetColumnSpan(lvwDevices, 4);
-            var deviceTemplate = new DataTemplate();
-            var deviceTemplateLoader = new DeviceItemTemplate();
-            deviceTemplateLoader.parentValues = new object[] { deviceTemplate, lvwDevices, DeviceGrid, MainGrid, this };
-            deviceTemplateLoader.root = this;
-            ((IDataTemplate)deviceTemplate).LoadTemplate = deviceTemplateLoader.LoadDataTemplate;
+            var deviceTemplate = CreateListDataTemplate();
             lvwDevices.ItemTemplate = deviceTemplate;
             DeviceGrid.Children.Add(lvwDevices);
 

@@ -105,7 +105,7 @@ namespace DraroZo
             }
         }
 
-        async void ClickMap(object sender, EventArgs e)
+        public async void SelectAll()
         {
             double MinLat = double.MaxValue;
             double MinLon = double.MaxValue;

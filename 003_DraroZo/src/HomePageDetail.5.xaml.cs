@@ -3,7 +3,6 @@ using Xamarin.Forms.Xaml;
 
 namespace DraroZo
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class HomePageDetail : ContentPage
     {
         /// <summary>

@@ -73,8 +73,8 @@ namespace DraroZo
             bool action1 = await Application.Current.MainPage.DisplayAlert("", App.Api.CurrentLogin.LogoutText, App.Api.CurrentLogin.Yes, App.Api.CurrentLogin.No);
             if (action1)
             {
-                App.Api.LogOut();
-                App.Instance.MainPage = new LoginPage();
+                App.Api.Logout();
+                App.Instance.MainPage = new MainPage(true);
             }
         }
 
@@ -525,7 +525,7 @@ namespace DraroZo
 
 		private async void LSettings_LoggedOut(object sender, EventArgs e)
 		{
-            App.Instance.MainPage = new LoginPage();
+            App.Instance.MainPage = new MainPage(true);
 		}
 
         /// <summary>
@@ -718,7 +718,7 @@ namespace DraroZo
                 // Street View is opened by URL with the selected device's position and heading.
                 // Decimal commas from the current culture are replaced with dots so the
                 // coordinates parse in any locale.
-                Device.OpenUri(new System.Uri("http://maps.google.com/maps?q=&layer=c&cbll=" + App.Api.SelectedDevice.Lat.ToString().Replace(",", ".") +
+                Xamarin.Forms.Device.OpenUri(new System.Uri("http://maps.google.com/maps?q=&layer=c&cbll=" + App.Api.SelectedDevice.Lat.ToString().Replace(",", ".") +
                                                                                         "," + App.Api.SelectedDevice.Lon.ToString().Replace(",", ".") +
                                                                                         "&cbp=12," + App.Api.SelectedDevice.Heading.ToString().Replace(",", ".") + ",0,0,0", UriKind.RelativeOrAbsolute));
             }

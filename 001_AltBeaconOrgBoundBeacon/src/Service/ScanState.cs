@@ -722,7 +722,7 @@ namespace AltBeaconOrg.BoundBeacon.Service {
 			global::AltBeaconOrg.BoundBeacon.Service.ScanState __this = global::Java.Lang.Object.GetObject<global::AltBeaconOrg.BoundBeacon.Service.ScanState> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The ranged-region dictionary is marshalled to a Java map handle that the Java caller
 			// then owns.
-			return global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState>.ToLocalJniHandle (__this.RangedRegionState);
+			return global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState>.ToLocalJniHandle (__this.RangedRegionState);
 		}
 #pragma warning restore 0169
 
@@ -740,7 +740,7 @@ namespace AltBeaconOrg.BoundBeacon.Service {
 			global::AltBeaconOrg.BoundBeacon.Service.ScanState __this = global::Java.Lang.Object.GetObject<global::AltBeaconOrg.BoundBeacon.Service.ScanState> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			// The Java map is wrapped without taking ownership; the wrapper is a view over the
 			// map, so changes through it reach the Java object.
-			global::System.Collections.Generic.IDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState> rangedRegionState = global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState>.FromJniHandle (native_rangedRegionState, JniHandleOwnership.DoNotTransfer);
+			global::System.Collections.Generic.IDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState> rangedRegionState = global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState>.FromJniHandle (native_rangedRegionState, JniHandleOwnership.DoNotTransfer);
 			__this.RangedRegionState = rangedRegionState;
 		}
 #pragma warning restore 0169
@@ -751,16 +751,16 @@ namespace AltBeaconOrg.BoundBeacon.Service {
 		/// Keys are regions and values their range state; key equality and hashing follow the Java
 		/// map, not managed equality.
 		/// </summary>
-		public virtual unsafe global::System.Collections.Generic.IDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState> RangedRegionState {
+		public virtual unsafe global::System.Collections.Generic.IDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState> RangedRegionState {
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon.service']/class[@name='ScanState']/method[@name='getRangedRegionState' and count(parameter)=0]"
 			[global::Android.Runtime.Register ("getRangedRegionState", "()Ljava/util/Map;", "GetGetRangedRegionStateHandler")]
 			get {
 				if (id_getRangedRegionState == IntPtr.Zero)
 					id_getRangedRegionState = JNIEnv.GetMethodID (class_ref, "getRangedRegionState", "()Ljava/util/Map;");
 				if (GetType () == ThresholdType)
-					return global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getRangedRegionState), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getRangedRegionState), JniHandleOwnership.TransferLocalRef);
 				else
-					return global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRangedRegionState", "()Ljava/util/Map;")), JniHandleOwnership.TransferLocalRef);
+					return global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getRangedRegionState", "()Ljava/util/Map;")), JniHandleOwnership.TransferLocalRef);
 			}
 			// Metadata.xml XPath method reference: path="/api/package[@name='org.altbeacon.beacon.service']/class[@name='ScanState']/method[@name='setRangedRegionState' and count(parameter)=1 and parameter[1][@type='java.util.Map']]"
 			[global::Android.Runtime.Register ("setRangedRegionState", "(Ljava/util/Map;)V", "GetSetRangedRegionState_Ljava_util_Map_Handler")]
@@ -769,7 +769,7 @@ namespace AltBeaconOrg.BoundBeacon.Service {
 					id_setRangedRegionState_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "setRangedRegionState", "(Ljava/util/Map;)V");
 				// Same ownership rule as for the parser set: the map is wrapped in a new local
 				// reference that this method owns and must delete after the call.
-				IntPtr native_value = global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.RangeState>.ToLocalJniHandle (value);
+				IntPtr native_value = global::Android.Runtime.JavaDictionary<global::AltBeaconOrg.BoundBeacon.Region, global::AltBeaconOrg.BoundBeacon.Service.RangeState>.ToLocalJniHandle (value);
 				try {
 					global::Android.Runtime.JValue* __args = stackalloc global::Android.Runtime.JValue [1];
 					__args [0] = new JValue (native_value);

@@ -1,0 +1,290 @@
+// Stands in for Mono.Android's Android.App: Activity, Application, Service, the notification
+// classes, PendingIntent and AlertDialog, as the app uses them.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.OS;
+
+namespace Android.App
+{
+	public class Activity : Context
+	{
+		public bool IsFinishing { get; private set; }
+
+		protected virtual void OnCreate(Bundle savedInstanceState)
+		{
+		}
+
+		// The phone's Back button: with nothing to go back to, the activity closes.
+		public virtual void OnBackPressed()
+		{
+			Finish();
+		}
+
+		public void Finish()
+		{
+			IsFinishing = true;
+		}
+	}
+
+	public class Application : Context
+	{
+		static Application sContext;
+
+		// The process-wide application context.
+		public static Context Context
+		{
+			get { return sContext ?? (sContext = new Application()); }
+		}
+	}
+
+	public enum StartCommandResult
+	{
+		Sticky = 1,
+	}
+
+	[Flags]
+	public enum StartCommandFlags
+	{
+		Redelivery = 1,
+		Retry = 2,
+	}
+
+	public abstract class Service : Context
+	{
+		int mForegroundId;
+
+		public abstract IBinder OnBind(Intent intent);
+
+		public virtual StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
+		{
+			return StartCommandResult.Sticky;
+		}
+
+		// Shows the notification for as long as the service is in the foreground.
+		public void StartForeground(int id, Notification notification)
+		{
+			mForegroundId = id;
+			NotificationManager.Instance.Notify(id, notification);
+		}
+
+		public void StopForeground(bool removeNotification)
+		{
+			if (removeNotification)
+			{
+				NotificationManager.Instance.Cancel(mForegroundId);
+			}
+		}
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ServiceAttribute : Attribute
+	{
+		public string Name { get; set; }
+	}
+
+	[AttributeUsage(AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public bool MainLauncher { get; set; }
+		public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+	}
+
+	public class Notification : Java.Lang.Object
+	{
+		public Notification()
+		{
+		}
+
+		protected Notification(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer)
+		{
+		}
+
+		public string ChannelId { get; private set; }
+		public string ContentText { get; private set; }
+		public int SmallIcon { get; private set; }
+		public PendingIntent ContentIntent { get; private set; }
+		public bool Ongoing { get; private set; }
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly Notification mNotification = new Notification();
+
+			public Builder(Context context, string channelId)
+			{
+				mNotification.ChannelId = channelId;
+			}
+
+			public Builder SetContentText(string text)
+			{
+				mNotification.ContentText = text;
+				return this;
+			}
+
+			public Builder SetSmallIcon(int icon)
+			{
+				mNotification.SmallIcon = icon;
+				return this;
+			}
+
+			public Builder SetContentIntent(PendingIntent intent)
+			{
+				mNotification.ContentIntent = intent;
+				return this;
+			}
+
+			public Builder SetOngoing(bool ongoing)
+			{
+				mNotification.Ongoing = ongoing;
+				return this;
+			}
+
+			public Notification Build()
+			{
+				return mNotification;
+			}
+		}
+	}
+
+	public enum NotificationImportance
+	{
+		High = 4,
+	}
+
+	public class NotificationChannel : Java.Lang.Object
+	{
+		public NotificationChannel(string id, string name, NotificationImportance importance)
+		{
+			Id = id;
+			Name = name;
+			Importance = importance;
+		}
+
+		public string Id { get; }
+		public string Name { get; }
+		public NotificationImportance Importance { get; }
+	}
+
+	// The phone's status bar: the channels made and the notifications shown, by id.
+	public class NotificationManager : Java.Lang.Object
+	{
+		internal static readonly NotificationManager Instance = new NotificationManager();
+
+		public Dictionary<string, NotificationChannel> Channels { get; } = new Dictionary<string, NotificationChannel>();
+		public Dictionary<int, Notification> Notifications { get; } = new Dictionary<int, Notification>();
+
+		public void CreateNotificationChannel(NotificationChannel channel)
+		{
+			Channels[channel.Id] = channel;
+		}
+
+		public void Notify(int id, Notification notification)
+		{
+			Notifications[id] = notification;
+		}
+
+		public void Cancel(int id)
+		{
+			Notifications.Remove(id);
+		}
+	}
+
+	[Flags]
+	public enum PendingIntentFlags
+	{
+		UpdateCurrent = 0x08000000,
+	}
+
+	public class PendingIntent : Java.Lang.Object
+	{
+		static readonly Dictionary<int, PendingIntent> sActivities = new Dictionary<int, PendingIntent>();
+
+		PendingIntent(Intent intent)
+		{
+			Intent = intent;
+		}
+
+		public Intent Intent { get; private set; }
+
+		// One pending intent per request code; UpdateCurrent puts the new intent in the kept one.
+		public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
+		{
+			lock (sActivities)
+			{
+				if (!sActivities.TryGetValue(requestCode, out PendingIntent pending))
+				{
+					sActivities[requestCode] = pending = new PendingIntent(intent);
+				}
+				else if ((flags & PendingIntentFlags.UpdateCurrent) != 0)
+				{
+					pending.Intent = intent;
+				}
+				return pending;
+			}
+		}
+	}
+
+	// A dialog on the phone's screen; the host reads Showing and taps an item with ClickItem.
+	public class AlertDialog : Java.Lang.Object
+	{
+		static readonly List<AlertDialog> sShowing = new List<AlertDialog>();
+
+		EventHandler<DialogClickEventArgs> mItemClick;
+
+		public static IReadOnlyList<AlertDialog> Showing
+		{
+			get { return sShowing; }
+		}
+
+		public string[] Items { get; private set; }
+
+		public bool IsShowing
+		{
+			get { return sShowing.Contains(this); }
+		}
+
+		public void Show()
+		{
+			if (!IsShowing)
+			{
+				sShowing.Add(this);
+			}
+		}
+
+		public void Dismiss()
+		{
+			sShowing.Remove(this);
+		}
+
+		// A tap on item `which`: the dialog's click handler runs and the dialog closes.
+		public void ClickItem(int which)
+		{
+			Dismiss();
+			mItemClick?.Invoke(this, new DialogClickEventArgs(which));
+		}
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly AlertDialog mDialog = new AlertDialog();
+
+			public Builder(Context context)
+			{
+			}
+
+			public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler)
+			{
+				mDialog.Items = items;
+				mDialog.mItemClick = handler;
+				return this;
+			}
+
+			public AlertDialog Create()
+			{
+				return mDialog;
+			}
+		}
+	}
+}

@@ -1,0 +1,135 @@
+// Stands in for Mono.Android's Java.Lang (Object, Class, Long, Boolean, RuntimeException): managed
+// peers of objects that live in the JNIEnv stand-in.
+using System;
+using Android.Runtime;
+
+namespace Java.Lang {
+
+	[Register ("java/lang/Object", DoNotGenerateAcw=true)]
+	public class Object : IJavaObject, IDisposable {
+
+		IntPtr handle;
+
+		// A managed-made object gets its Java peer, as a Java callable wrapper does on Android.
+		public Object ()
+		{
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, "()V");
+		}
+
+		public Object (IntPtr handle, JniHandleOwnership transfer)
+		{
+			SetHandle (handle, transfer);
+		}
+
+		public IntPtr Handle {
+			get { return handle; }
+		}
+
+		protected virtual IntPtr ThresholdClass {
+			get { return JNIEnv.FindClass ("java/lang/Object"); }
+		}
+
+		protected virtual Type ThresholdType {
+			get { return typeof (Object); }
+		}
+
+		// Binds this peer to the Java object; the table keeps the object, so ownership changes
+		// nothing here.
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
+		{
+			handle = value;
+			if (value != IntPtr.Zero)
+				JNIEnv.AddPeer (value, this);
+		}
+
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+		{
+			return (T) JNIEnv.GetPeer (handle, typeof (T));
+		}
+
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+		{
+			return GetObject<T> (handle, transfer);
+		}
+
+		public void Dispose ()
+		{
+			Dispose (true);
+			GC.SuppressFinalize (this);
+		}
+
+		// Drops the peer; the Java object itself stays for other holders.
+		protected virtual void Dispose (bool disposing)
+		{
+			if (handle == IntPtr.Zero)
+				return;
+			JNIEnv.RemovePeer (handle, this);
+			handle = IntPtr.Zero;
+		}
+
+		public override string ToString ()
+		{
+			return handle == IntPtr.Zero ? base.ToString () : JNIEnv.Describe (handle);
+		}
+	}
+
+	[Register ("java/lang/Class", DoNotGenerateAcw=true)]
+	public sealed class Class : Object {
+		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		public string Name {
+			get { return JNIEnv.ClassName (Handle).Replace ('/', '.'); }
+		}
+
+		public static Class FromType (Type type)
+		{
+			return GetObject<Class> (JNIEnv.FindClass (type), JniHandleOwnership.DoNotTransfer);
+		}
+	}
+
+	[Register ("java/lang/Long", DoNotGenerateAcw=true)]
+	public sealed class Long : Object {
+		public Long (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		public unsafe Long (long value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (value);
+			IntPtr klass = JNIEnv.FindClass ("java/lang/Long");
+			IntPtr ctor = JNIEnv.GetMethodID (klass, "<init>", "(J)V");
+			SetHandle (JNIEnv.StartCreateInstance (klass, ctor, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, klass, ctor, __args);
+		}
+
+		public long LongValue ()
+		{
+			return JNIEnv.CallLongMethod (Handle, JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Long"), "longValue", "()J"));
+		}
+	}
+
+	[Register ("java/lang/Boolean", DoNotGenerateAcw=true)]
+	public sealed class Boolean : Object {
+		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
+
+		public unsafe Boolean (bool value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (value);
+			IntPtr klass = JNIEnv.FindClass ("java/lang/Boolean");
+			IntPtr ctor = JNIEnv.GetMethodID (klass, "<init>", "(Z)V");
+			SetHandle (JNIEnv.StartCreateInstance (klass, ctor, __args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, klass, ctor, __args);
+		}
+
+		public bool BooleanValue ()
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Boolean"), "booleanValue", "()Z"));
+		}
+	}
+
+	[Register ("java/lang/RuntimeException", DoNotGenerateAcw=true)]
+	public class RuntimeException : Object {
+		protected RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}
