@@ -2,6 +2,7 @@
 // classes, PendingIntent and AlertDialog, as the app uses them.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.OS;
 
@@ -227,7 +228,8 @@ namespace Android.App
 		}
 	}
 
-	// A dialog on the phone's screen; the host reads Showing and taps an item with ClickItem.
+	// A dialog on the phone's screen; the host reads Showing and taps an item with ClickItem or a
+	// button with ClickButton.
 	public class AlertDialog : Java.Lang.Object
 	{
 		static readonly List<AlertDialog> sShowing = new List<AlertDialog>();
@@ -266,6 +268,25 @@ namespace Android.App
 			mItemClick?.Invoke(this, new DialogClickEventArgs(which));
 		}
 
+		// The positive, negative and neutral buttons (Which -1, -2, -3), by label, in that order.
+		readonly List<KeyValuePair<string, EventHandler<DialogClickEventArgs>>> mButtons = new List<KeyValuePair<string, EventHandler<DialogClickEventArgs>>>(3) { default, default, default };
+
+		public string Title { get; private set; }
+		public Android.Views.View View { get; private set; }
+
+		public IEnumerable<string> ButtonLabels
+		{
+			get { return mButtons.Where(b => b.Key != null).Select(b => b.Key); }
+		}
+
+		// A tap on the button with that label: the dialog closes and the button's handler runs.
+		public void ClickButton(string label)
+		{
+			int lIndex = mButtons.FindIndex(b => b.Key != null && b.Key == label);
+			Dismiss();
+			mButtons[lIndex].Value?.Invoke(this, new DialogClickEventArgs(-1 - lIndex));
+		}
+
 		public class Builder : Java.Lang.Object
 		{
 			readonly AlertDialog mDialog = new AlertDialog();
@@ -283,6 +304,42 @@ namespace Android.App
 
 			public AlertDialog Create()
 			{
+				return mDialog;
+			}
+
+			public Builder SetTitle(string title)
+			{
+				mDialog.Title = title;
+				return this;
+			}
+
+			public Builder SetView(Android.Views.View view)
+			{
+				mDialog.View = view;
+				return this;
+			}
+
+			public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler)
+			{
+				mDialog.mButtons[0] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler);
+				return this;
+			}
+
+			public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler)
+			{
+				mDialog.mButtons[1] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler);
+				return this;
+			}
+
+			public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler)
+			{
+				mDialog.mButtons[2] = new KeyValuePair<string, EventHandler<DialogClickEventArgs>>(text, handler);
+				return this;
+			}
+
+			public AlertDialog Show()
+			{
+				mDialog.Show();
 				return mDialog;
 			}
 		}

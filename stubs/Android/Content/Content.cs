@@ -11,6 +11,7 @@ namespace Android.Content
 	{
 		public const string LayoutInflaterService = "layout_inflater";
 		public const string NotificationService = "notification";
+		public const string LocationService = "location";
 
 		// One instance of each service class runs at a time, as on Android.
 		static readonly Dictionary<Type, Service> sServices = new Dictionary<Type, Service>();
@@ -24,6 +25,8 @@ namespace Android.Content
 					return new LayoutInflater(this);
 				case NotificationService:
 					return NotificationManager.Instance;
+				case LocationService:
+					return new Android.Locations.LocationManager();
 			}
 			return null;
 		}

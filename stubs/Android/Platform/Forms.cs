@@ -139,24 +139,25 @@ namespace Xamarin.Forms.Platform.Android
 		// Animation frames, about 60 a second, on the loop.
 		class LoopTicker : Ticker
 		{
-			bool mEnabled;
+			int mRun;
 
 			protected override void EnableTimer()
 			{
-				mEnabled = true;
+				int lRun = ++mRun;
 				MainLoop.Main.StartTimer(TimeSpan.FromMilliseconds(16), () =>
 				{
-					if (mEnabled)
+					if (lRun != mRun)
 					{
-						SendSignals();
+						return false;
 					}
-					return mEnabled;
+					SendSignals();
+					return true;
 				});
 			}
 
 			protected override void DisableTimer()
 			{
-				mEnabled = false;
+				mRun++;
 			}
 		}
 	}

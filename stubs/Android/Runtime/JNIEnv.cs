@@ -55,7 +55,7 @@ namespace Android.Runtime {
 				if (a.Length > 0)
 					o.Props ["Beacon"] = a [0];
 				if (!o.Props.TryGetValue ("Beacon", out object beacon) || (IntPtr) beacon == IntPtr.Zero)
-					throw new InvalidOperationException ("Beacon cannot be null. Set beacon before starting advertising");
+					throw new InvalidOperationException ("startAdvertising needs a beacon, given here or by setBeacon");
 				o.Props ["Started"] = true;
 				if (!advertising.Contains (h))
 					advertising.Add (h);
@@ -73,7 +73,7 @@ namespace Android.Runtime {
 			["org/altbeacon/bluetooth/Pdu.parse"] = (h, o, a) => {
 				var bytes = (sbyte[]) (Array) Get ((IntPtr) a [0]).Value;
 				int start = (int) a [1];
-				if (bytes.Length - start < 3 || bytes [start] <= 0)
+				if (bytes.Length - start < 2 || bytes [start] <= 0)
 					return IntPtr.Zero;
 				IntPtr pdu = NewObject ("org/altbeacon/bluetooth/Pdu", null);
 				var props = objects [pdu].Props;
@@ -98,14 +98,18 @@ namespace Android.Runtime {
 		public static IList<string> Advertising {
 			get {
 				lock (gate)
-					return advertising.Select (t => {
-						JObject beacon = Get ((IntPtr) Prop (Get (t), "Beacon"));
-						object parser = Prop (Get (t), "BeaconParser") ?? Get (t).CtorArgs.ElementAtOrDefault (1);
-						string layout = parser == null ? null : GetString ((IntPtr) Prop (Get ((IntPtr) parser), "BeaconLayout"), JniHandleOwnership.DoNotTransfer);
-						return string.Join (" ", new [] { "Id1", "Id2", "Id3" }.Select (id => Prop (beacon, id) is IntPtr s ? GetString (s, JniHandleOwnership.DoNotTransfer) : null)
-							.Where (s => s != null)) + " txPower=" + Prop (beacon, "TxPower") + " layout=" + layout;
-					}).ToList ();
+					return advertising.Select (Advert).ToList ();
 			}
+		}
+
+		static string Advert (IntPtr transmitter)
+		{
+			JObject t = Get (transmitter);
+			JObject beacon = Get ((IntPtr) Prop (t, "Beacon"));
+			var parser = (IntPtr) (Prop (t, "BeaconParser") ?? t.CtorArgs.ElementAtOrDefault (1) ?? IntPtr.Zero);
+			string layout = parser == IntPtr.Zero ? null : GetString ((IntPtr) (Prop (Get (parser), "BeaconLayout") ?? IntPtr.Zero), JniHandleOwnership.DoNotTransfer);
+			var ids = new [] { "Id1", "Id2", "Id3" }.Select (id => Prop (beacon, id)).OfType<IntPtr> ().Select (s => GetString (s, JniHandleOwnership.DoNotTransfer));
+			return string.Join (" ", ids) + " txPower=" + Prop (beacon, "TxPower") + " layout=" + layout;
 		}
 
 		// The calls an object got that the VM answered only with Java's default.

@@ -1,0 +1,544 @@
+// Stands in for the Android phone that runs DraroZo: it launches MainActivity as Android does
+// (OnCreate on the main thread), is the screen (the current page as text) and takes a person's
+// input as commands (README, "Start the app"), with the server stand-in running beside it.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using DraroZo.Droid;
+using DraroZo.Server;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xamarin.Forms.Maps;
+using Xamarin.Forms.Platform.Android;
+
+namespace DraroZo.AndroidHost
+{
+	public class Phone
+	{
+		// Work still pending after this long with nothing running counts as done.
+		static readonly TimeSpan Quiet = TimeSpan.FromSeconds(10);
+		static readonly object sLock = new object();
+		static Phone sPhone;
+
+		readonly List<string> mBrowser = new List<string>();
+		readonly List<string> mCrashes = new List<string>();
+		MainActivity mActivity;
+		string mNote;
+
+		Phone()
+		{
+		}
+
+		/// <summary>The app's private storage: its local folder lives here.</summary>
+		public static string DataFolder { get; } = Path.Combine(AppContext.BaseDirectory, "phone-data");
+
+		/// <summary>
+		/// Starts the server stand-in and the app, freshly installed (no saved logins). One phone
+		/// per process: a later call closes the app, wipes its data and starts it again.
+		/// </summary>
+		public static Phone Start()
+		{
+			lock (sLock)
+			{
+				TrackingServer.Start();
+				if (sPhone == null)
+				{
+					sPhone = new Phone();
+					// LocalApplicationData, where the app keeps its files, is the phone's storage.
+					Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataFolder);
+					Xamarin.Essentials.Browser.Opened = sPhone.Opened;
+					MainLoop.Main.Crashed = sPhone.Crashed;
+				}
+				if (Directory.Exists(DataFolder))
+				{
+					Directory.Delete(DataFolder, true);
+				}
+				sPhone.Relaunch();
+				return sPhone;
+			}
+		}
+
+		/// <summary>Closes the app (its timers and queued work end) and starts it again, keeping its data.</summary>
+		public void Relaunch()
+		{
+			MainLoop.Main.Reset();
+			lock (mBrowser)
+			{
+				mBrowser.Clear();
+				mCrashes.Clear();
+			}
+			MainLoop.Main.Invoke(() =>
+			{
+				mActivity = new MainActivity();
+				MethodInfo lOnCreate = typeof(Android.App.Activity).GetMethod("OnCreate", BindingFlags.Instance | BindingFlags.NonPublic);
+				try
+				{
+					lOnCreate.Invoke(mActivity, new object[] { null });
+				}
+				catch (TargetInvocationException e)
+				{
+					throw e.InnerException;
+				}
+			});
+			Settle();
+		}
+
+		public Page CurrentPage => MainLoop.Main.Invoke(() => mActivity.CurrentPage);
+
+		public string Screen => MainLoop.Main.Invoke(Render);
+
+		/// <summary>Runs one command line, lets the app work until it is idle, and returns the screen.</summary>
+		public string Do(string command)
+		{
+			lock (mBrowser)
+			{
+				mBrowser.Clear();
+				mCrashes.Clear();
+			}
+			mNote = null;
+			string lLine = (command ?? "").Trim();
+			int lSpace = lLine.IndexOf(' ');
+			string lVerb = lSpace < 0 ? lLine : lLine.Substring(0, lSpace);
+			string lRest = lSpace < 0 ? "" : lLine.Substring(lSpace + 1).Trim();
+			try
+			{
+				switch (lVerb)
+				{
+					case "wait":
+						System.Threading.Thread.Sleep(TimeSpan.FromSeconds(double.Parse(lRest, CultureInfo.InvariantCulture)));
+						break;
+					case "gps":
+						string[] lPosition = lRest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+						PhoneLocation.Set(double.Parse(lPosition[0], CultureInfo.InvariantCulture), double.Parse(lPosition[1], CultureInfo.InvariantCulture));
+						break;
+					case "show":
+						break;
+					case "quit":
+						return "";
+					default:
+						MainLoop.Main.Invoke(() => Run(lVerb, lRest));
+						break;
+				}
+			}
+			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is OverflowException)
+			{
+				mNote = "? " + e.Message;
+			}
+			Settle();
+			return Screen;
+		}
+
+		void Settle()
+		{
+			MainLoop.Main.WaitIdle(() => mActivity.Dialogs.Count > 0, Quiet);
+		}
+
+		void Opened(string url)
+		{
+			lock (mBrowser)
+			{
+				mBrowser.Add(url);
+			}
+		}
+
+		void Crashed(Exception e)
+		{
+			Console.Error.WriteLine("FATAL EXCEPTION: main " + e);
+			lock (mBrowser)
+			{
+				mCrashes.Add(e.GetType().Name + ": " + e.Message);
+			}
+		}
+
+		// On the main thread, as the phone's touch input is.
+		void Run(string verb, string rest)
+		{
+			string lName = rest;
+			string lArgument = "";
+			int lSpace = rest.IndexOf(' ');
+			if (lSpace >= 0 && verb != "answer")
+			{
+				lName = rest.Substring(0, lSpace);
+				lArgument = rest.Substring(lSpace + 1);
+			}
+			switch (verb)
+			{
+				case "type":
+					Find<InputView>(lName).Text = lArgument;
+					break;
+				case "tap":
+					Tap(lName);
+					break;
+				case "toggle":
+					Toggle(Find<Element>(lName));
+					break;
+				case "pick":
+					Picker lPicker = Find<Picker>(lName);
+					lPicker.SelectedIndex = Index(lArgument, lPicker.Items.Count);
+					break;
+				case "date":
+					Find<DatePicker>(lName).Date = DateTime.ParseExact(lArgument, "yyyy-MM-dd", CultureInfo.InvariantCulture);
+					break;
+				case "select":
+					TapRow(Find<ListView>(lName), lArgument);
+					break;
+				case "menu":
+					FlyoutPage lFlyout = mActivity.ShownPages.OfType<FlyoutPage>().FirstOrDefault() ?? throw new ArgumentException("this page has no menu");
+					lFlyout.IsPresented = true;
+					TapRow(Walk(lFlyout.Flyout).Select(i => i.Element).OfType<ListView>().First(), rest);
+					break;
+				case "back":
+					mActivity.OnBackPressed();
+					break;
+				case "answer":
+					if (!mActivity.Answer(rest))
+					{
+						mNote = "? no dialog has a button \"" + rest + "\"";
+					}
+					break;
+				default:
+					mNote = "? commands: type NAME TEXT, tap NAME, toggle NAME, pick NAME INDEX, date NAME yyyy-MM-dd, select NAME INDEX, menu INDEX, back, answer TEXT, gps LAT LON, wait SECONDS, show, quit";
+					break;
+			}
+		}
+
+		static int Index(string text, int count)
+		{
+			int lIndex = int.Parse(text, CultureInfo.InvariantCulture);
+			if (lIndex < 0 || lIndex >= count)
+			{
+				throw new ArgumentException("no item " + text);
+			}
+			return lIndex;
+		}
+
+		// A tap on a button clicks it; on anything else it reaches the tap gestures of the element, of
+		// what it shows, or of what holds it; a toolbar item is activated.
+		void Tap(string name)
+		{
+			ToolbarItem lItem = mActivity.ShownPages.SelectMany(p => p.ToolbarItems).FirstOrDefault(t => t.Text == name);
+			if (lItem != null && Walk(mActivity.CurrentPage).All(i => i.Name != name))
+			{
+				((IMenuItemController)lItem).Activate();
+				return;
+			}
+			Element lElement = Find<Element>(name);
+			if (lElement is IButtonController lButton)
+			{
+				lButton.SendClicked();
+				return;
+			}
+			View lTarget = Walk(lElement).Select(i => i.Element).OfType<View>().FirstOrDefault(Tappable);
+			for (Element lParent = lElement; lTarget == null && lParent != null; lParent = lParent.Parent)
+			{
+				lTarget = lParent as View != null && Tappable((View)lParent) ? (View)lParent : null;
+			}
+			if (lTarget == null)
+			{
+				throw new ArgumentException(name + " does nothing when tapped");
+			}
+			foreach (TapGestureRecognizer lTap in lTarget.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+			{
+				lTap.SendTapped(lTarget);
+			}
+		}
+
+		static bool Tappable(View view)
+		{
+			return view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
+		}
+
+		void Toggle(Element element)
+		{
+			Element lSwitch = Walk(element).Select(i => i.Element).FirstOrDefault(e => e is Switch || e is CheckBox);
+			if (lSwitch is Switch lOnOff)
+			{
+				lOnOff.IsToggled = !lOnOff.IsToggled;
+			}
+			else if (lSwitch is CheckBox lCheck)
+			{
+				lCheck.IsChecked = !lCheck.IsChecked;
+			}
+			else
+			{
+				Tap(Walk(mActivity.CurrentPage).First(i => i.Element == element).Name);
+			}
+		}
+
+		static void TapRow(ListView list, string index)
+		{
+			var lRows = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+			int lIndex = Index(index, lRows.Count);
+			list.NotifyRowTapped(lIndex, lRows[lIndex]);
+		}
+
+		// The element on the screen with that name (x:Name or the page field holding it), or else
+		// with that text.
+		T Find<T>(string name) where T : Element
+		{
+			List<Shown> lShown = Walk(mActivity.CurrentPage).ToList();
+			Shown lFound = lShown.FirstOrDefault(i => i.Name == name)
+				?? lShown.FirstOrDefault(i => string.Equals(i.Name, name, StringComparison.OrdinalIgnoreCase))
+				?? lShown.FirstOrDefault(i => i.Text == name && i.Element is T)
+				?? lShown.FirstOrDefault(i => string.Equals(i.Text, name, StringComparison.OrdinalIgnoreCase) && i.Element is T);
+			if (lFound == null)
+			{
+				throw new ArgumentException("nothing named \"" + name + "\" on the screen");
+			}
+			return lFound.Element as T ?? throw new ArgumentException(name + " is not a " + typeof(T).Name);
+		}
+
+		class Shown
+		{
+			public Element Element;
+			public string Name;
+			public string Text;
+			public int Depth;
+		}
+
+		// The visible elements under root, in tree order, named by the fields of the pages that
+		// hold them.
+		IEnumerable<Shown> Walk(Element root)
+		{
+			var lNames = new Dictionary<Element, string>();
+			foreach (Element lOwner in mActivity.ShownPages.Concat(new[] { root }))
+			{
+				for (Type lType = lOwner.GetType(); lType != null && lType.Assembly != typeof(Element).Assembly; lType = lType.BaseType)
+				{
+					foreach (FieldInfo lField in lType.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						if (lField.GetValue(lOwner) is Element lValue && !lNames.ContainsKey(lValue))
+						{
+							lNames[lValue] = lField.Name;
+						}
+					}
+				}
+			}
+			var lList = new List<Shown>();
+			Walk(root, lNames, 0, lList);
+			return lList;
+		}
+
+		static void Walk(Element element, Dictionary<Element, string> names, int depth, List<Shown> list)
+		{
+			if (element is VisualElement lVisual && !lVisual.IsVisible)
+			{
+				return;
+			}
+			names.TryGetValue(element, out string lName);
+			string lText = Describe(element);
+			bool lLeaf = lText != null;
+			if (lText == null && (lName != null || (element is View lView && Tappable(lView))) && !(element is Page))
+			{
+				lText = "";
+			}
+			if (lText != null)
+			{
+				list.Add(new Shown { Element = element, Name = lName, Text = Label(element), Depth = depth });
+				list[list.Count - 1].Text = lText == "" ? null : list[list.Count - 1].Text;
+				depth++;
+			}
+			if (lLeaf)
+			{
+				return;
+			}
+			foreach (Element lChild in ((IElementController)element).LogicalChildren.ToList())
+			{
+				if (!(lChild is Page))
+				{
+					Walk(lChild, names, depth, list);
+				}
+			}
+		}
+
+		// The text a person would refer to the element by.
+		static string Label(Element element)
+		{
+			switch (element)
+			{
+				case Label lLabel: return LabelText(lLabel);
+				case Button lButton: return lButton.Text;
+				default: return null;
+			}
+		}
+
+		static string LabelText(Label label)
+		{
+			return label.FormattedText != null ? string.Concat(label.FormattedText.Spans.Select(s => s.Text)) : label.Text;
+		}
+
+		// What the element shows, for the leaves of the screen; null for what only holds others.
+		static string Describe(Element element)
+		{
+			string lTap = element is View lView && Tappable(lView) ? " (tap)" : "";
+			PropertyInfo lToggled = element.GetType().GetProperty("IsToggled", typeof(bool));
+			switch (element)
+			{
+				case Label lLabel:
+					return "\"" + LabelText(lLabel) + "\"" + lTap;
+				case Button lButton:
+					return "button \"" + lButton.Text + "\"";
+				case Entry lEntry:
+					return Input(lEntry.Text, lEntry.Placeholder, lEntry.IsPassword);
+				case InputView lInput:
+					return Input(lInput.Text, lInput.Placeholder, false);
+				case Picker lPicker:
+					return "picker " + Choice(lPicker.Items.Cast<object>().ToList(), lPicker.SelectedIndex, lPicker.Title);
+				case DatePicker lDate:
+					return "date " + lDate.Date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+				case CheckBox lCheck:
+					return lCheck.IsChecked ? "on" : "off";
+				case ListView lList:
+					return "list " + Rows(lList);
+				case Map lMap:
+					return "map " + lMap.MapType + Pins(lMap);
+				case WebView lWeb:
+					return "web " + (lWeb.Source is UrlWebViewSource lUrl ? lUrl.Url : lWeb.Source is HtmlWebViewSource lHtml ? "page " + lHtml.BaseUrl : "");
+				case ActivityIndicator lBusy:
+					return lBusy.IsRunning ? "busy" : "";
+				case ImageButton lImageButton:
+					return "button (image)";
+				case Image lImage:
+					return lTap != "" ? "image" + lTap : null;
+			}
+			if (lToggled != null)
+			{
+				return (bool)lToggled.GetValue(element) ? "on" : "off";
+			}
+			return lTap != "" ? lTap.Trim() : null;
+		}
+
+		static string Input(string text, string placeholder, bool password)
+		{
+			if (string.IsNullOrEmpty(text))
+			{
+				return "entry (" + placeholder + ")";
+			}
+			return "entry \"" + (password ? new string('*', text.Length) : text) + "\"";
+		}
+
+		static string Choice(IList<object> items, int selected, string title)
+		{
+			var lText = new StringBuilder();
+			lText.Append(selected >= 0 && selected < items.Count ? "\"" + items[selected] + "\"" : "(" + title + ")");
+			for (int i = 0; i < items.Count; i++)
+			{
+				lText.Append("\n    " + i + " " + items[i]);
+			}
+			return lText.ToString();
+		}
+
+		static string Rows(ListView list)
+		{
+			var lRows = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+			var lText = new StringBuilder(lRows.Count + " rows");
+			for (int i = 0; i < lRows.Count; i++)
+			{
+				lText.Append("\n    " + i + " " + CellText(lRows[i]));
+			}
+			return lText.ToString();
+		}
+
+		static string CellText(Cell cell)
+		{
+			switch (cell)
+			{
+				case TextCell lText:
+					return string.Join(" | ", new[] { lText.Text, lText.Detail }.Where(t => !string.IsNullOrEmpty(t)));
+				case SwitchCell lSwitch:
+					return lSwitch.Text + ": " + (lSwitch.On ? "on" : "off");
+				case EntryCell lEntry:
+					return lEntry.Label + ": " + lEntry.Text;
+				case ViewCell lView:
+					var lList = new List<Shown>();
+					Walk(lView.View, new Dictionary<Element, string>(), 0, lList);
+					return string.Join(" | ", lList.Select(i => Describe(i.Element)).Where(t => !string.IsNullOrEmpty(t)));
+				default:
+					return "";
+			}
+		}
+
+		static string Pins(Map map)
+		{
+			var lText = new StringBuilder(", " + map.Pins.Count + " pins");
+			foreach (Pin lPin in map.Pins)
+			{
+				string lLabel = lPin.Label ?? lPin.GetType().GetProperty("Title")?.GetValue(lPin) as string;
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n    pin \"{0}\" {1:0.#####},{2:0.#####}", lLabel, lPin.Position.Latitude, lPin.Position.Longitude));
+			}
+			return lText.ToString();
+		}
+
+		// The screen: the page's type and title, its menu, each visible element, then the dialogs
+		// waiting for an answer and what the browser opened.
+		string Render()
+		{
+			var lScreen = new StringBuilder();
+			Page lPage = mActivity.CurrentPage;
+			if (lPage == null)
+			{
+				return "(no page)";
+			}
+			lScreen.Append("== " + lPage.GetType().Name + (string.IsNullOrEmpty(lPage.Title) ? "" : " \"" + lPage.Title + "\"") + " ==\n");
+			FlyoutPage lFlyout = mActivity.ShownPages.OfType<FlyoutPage>().FirstOrDefault();
+			ListView lMenu = lFlyout == null ? null : Walk(lFlyout.Flyout).Select(i => i.Element).OfType<ListView>().FirstOrDefault();
+			if (lMenu != null)
+			{
+				var lRows = ((ITemplatedItemsView<Cell>)lMenu).TemplatedItems;
+				lScreen.Append("menu" + (lFlyout.IsPresented ? " (open)" : "") + ": " + string.Join(", ", Enumerable.Range(0, lRows.Count).Select(i => i + " " + CellText(lRows[i]))) + "\n");
+			}
+			foreach (Shown lShown in Walk(lPage))
+			{
+				lScreen.Append(new string(' ', 2 * lShown.Depth) + (lShown.Name == null ? "" : lShown.Name + ": ") + (Describe(lShown.Element) ?? "") + "\n");
+			}
+			foreach (ToolbarItem lItem in mActivity.ShownPages.SelectMany(p => p.ToolbarItems))
+			{
+				lScreen.Append("toolbar \"" + lItem.Text + "\"\n");
+			}
+			foreach (object lDialog in mActivity.Dialogs)
+			{
+				lScreen.Append(Dialog(lDialog) + "\n");
+			}
+			lock (mBrowser)
+			{
+				foreach (string lUrl in mBrowser)
+				{
+					lScreen.Append("browser: " + lUrl + "\n");
+				}
+				foreach (string lCrash in mCrashes)
+				{
+					lScreen.Append("crash: " + lCrash + "\n");
+				}
+			}
+			if (mActivity.IsFinishing)
+			{
+				lScreen.Append("(Back left the app)\n");
+			}
+			if (mNote != null)
+			{
+				lScreen.Append(mNote + "\n");
+			}
+			return lScreen.ToString();
+		}
+
+		static string Dialog(object dialog)
+		{
+			switch (dialog)
+			{
+				case AlertArguments lAlert:
+					return "alert \"" + lAlert.Title + "\": " + lAlert.Message + " [" + string.Join(" / ", new[] { lAlert.Accept, lAlert.Cancel }.Where(b => b != null)) + "]";
+				case ActionSheetArguments lSheet:
+					return "choose \"" + lSheet.Title + "\": [" + string.Join(" / ", lSheet.Buttons.Concat(new[] { lSheet.Destruction, lSheet.Cancel }).Where(b => b != null)) + "]";
+				case PromptArguments lPrompt:
+					return "prompt \"" + lPrompt.Title + "\": " + lPrompt.Message + " (type the answer, or " + lPrompt.Cancel + ")";
+				default:
+					return "";
+			}
+		}
+	}
+}
