@@ -8,12 +8,11 @@ using Android.Views;
 using Android.Widget;
 using DraroZo;
 using DraroZo.Droid;
-using DraroZo.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Common.Droid;
 
-[assembly: ExportRenderer(typeof(CMDropdown), typeof(CMDropdownRenderer))]
+[assembly: ExportRenderer(typeof(CMPicker), typeof(CMDropdownRenderer))]
 namespace DraroZo.Droid
 {
     /// <summary>

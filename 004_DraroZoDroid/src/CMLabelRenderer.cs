@@ -5,6 +5,7 @@ using Android.Media.TV;
 using Android.Views;
 using Android.Widget;
 
+using DraroZo;
 using DraroZo.Droid;
 using Common.Droid;
 using Android.Graphics.Drawables;
@@ -13,12 +14,12 @@ using Xamarin.Forms.Internals;
 using Common;
 
 [assembly: ExportRenderer(typeof(Label), typeof(CMLabelRenderer))]
-[assembly: ExportRenderer(typeof(Output2), typeof(CMLabelRenderer))]
+[assembly: ExportRenderer(typeof(CMLabel), typeof(CMLabelRenderer))]
 
 namespace DraroZo.Droid
 {
     /// <summary>
-    /// Registered for every Label and for Output2, so all labels get black text on a white rounded
+    /// Registered for every Label and for CMLabel, so all labels get black text on a white rounded
     /// background.
     /// </summary>
     public class CMLabelRenderer: LabelRenderer

@@ -74,6 +74,10 @@ namespace DraroZo.AndroidHost
 			}
 			MainLoop.Main.Invoke(() =>
 			{
+				foreach (Android.App.AlertDialog lDialog in Android.App.AlertDialog.Showing.ToList())
+				{
+					lDialog.Dismiss();
+				}
 				mActivity = new MainActivity();
 				MethodInfo lOnCreate = typeof(Android.App.Activity).GetMethod("OnCreate", BindingFlags.Instance | BindingFlags.NonPublic);
 				try
@@ -114,7 +118,7 @@ namespace DraroZo.AndroidHost
 						break;
 					case "gps":
 						string[] lPosition = lRest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-						PhoneLocation.Set(double.Parse(lPosition[0], CultureInfo.InvariantCulture), double.Parse(lPosition[1], CultureInfo.InvariantCulture));
+						Android.Locations.LocationManager.GeoFix(double.Parse(lPosition[0], CultureInfo.InvariantCulture), double.Parse(lPosition[1], CultureInfo.InvariantCulture));
 						break;
 					case "show":
 						break;
@@ -129,13 +133,17 @@ namespace DraroZo.AndroidHost
 			{
 				mNote = "? " + e.Message;
 			}
+			catch (Exception e)
+			{
+				Crashed(e);
+			}
 			Settle();
 			return Screen;
 		}
 
 		void Settle()
 		{
-			MainLoop.Main.WaitIdle(() => mActivity.Dialogs.Count > 0, Quiet);
+			MainLoop.Main.WaitIdle(() => mActivity.Dialogs.Count > 0 || Android.App.AlertDialog.Showing.Count > 0, Quiet);
 		}
 
 		void Opened(string url)
@@ -196,7 +204,7 @@ namespace DraroZo.AndroidHost
 					mActivity.OnBackPressed();
 					break;
 				case "answer":
-					if (!mActivity.Answer(rest))
+					if (!(Android.App.AlertDialog.Showing.Count > 0 ? Answer(Android.App.AlertDialog.Showing.Last(), rest) : mActivity.Answer(rest)))
 					{
 						mNote = "? no dialog has a button \"" + rest + "\"";
 					}
@@ -205,6 +213,33 @@ namespace DraroZo.AndroidHost
 					mNote = "? commands: type NAME TEXT, tap NAME, toggle NAME, pick NAME INDEX, date NAME yyyy-MM-dd, select NAME INDEX, menu INDEX, back, answer TEXT, gps LAT LON, wait SECONDS, show, quit";
 					break;
 			}
+		}
+
+		// The app's own Android dialog on top: an item or button tapped, or the text typed into its
+		// entry and its first button tapped.
+		static bool Answer(Android.App.AlertDialog dialog, string text)
+		{
+			string lButton = dialog.ButtonLabels.FirstOrDefault(b => string.Equals(b, text, StringComparison.OrdinalIgnoreCase));
+			if (dialog.Items != null)
+			{
+				int lItem = Array.FindIndex(dialog.Items, i => string.Equals(i, text, StringComparison.OrdinalIgnoreCase));
+				if (lItem >= 0)
+				{
+					dialog.ClickItem(lItem);
+					return true;
+				}
+			}
+			else if (lButton == null && dialog.View is Android.Widget.EditText lEdit && dialog.ButtonLabels.Any())
+			{
+				lEdit.Text = text;
+				lButton = dialog.ButtonLabels.First();
+			}
+			if (lButton == null)
+			{
+				return false;
+			}
+			dialog.ClickButton(lButton);
+			return true;
 		}
 
 		static int Index(string text, int count)
@@ -227,25 +262,35 @@ namespace DraroZo.AndroidHost
 				((IMenuItemController)lItem).Activate();
 				return;
 			}
-			Element lElement = Find<Element>(name);
-			if (lElement is IButtonController lButton)
+			Tap(Find<Element>(name));
+		}
+
+		void Tap(Element element)
+		{
+			if (element is IButtonController lButton)
 			{
 				lButton.SendClicked();
 				return;
 			}
-			View lTarget = Walk(lElement).Select(i => i.Element).OfType<View>().FirstOrDefault(Tappable);
-			for (Element lParent = lElement; lTarget == null && lParent != null; lParent = lParent.Parent)
+			View lTarget = Parts(element).OfType<View>().FirstOrDefault(v => v.IsVisible && Tappable(v));
+			for (Element lParent = element; lTarget == null && lParent != null; lParent = lParent.Parent)
 			{
-				lTarget = lParent as View != null && Tappable((View)lParent) ? (View)lParent : null;
+				lTarget = lParent is View lView && Tappable(lView) ? lView : null;
 			}
 			if (lTarget == null)
 			{
-				throw new ArgumentException(name + " does nothing when tapped");
+				throw new ArgumentException("nothing happens on a tap there");
 			}
 			foreach (TapGestureRecognizer lTap in lTarget.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
 			{
 				lTap.SendTapped(lTarget);
 			}
+		}
+
+		// The element and everything it is made of.
+		static IEnumerable<Element> Parts(Element element)
+		{
+			return new[] { element }.Concat(((IElementController)element).Descendants());
 		}
 
 		static bool Tappable(View view)
@@ -255,7 +300,7 @@ namespace DraroZo.AndroidHost
 
 		void Toggle(Element element)
 		{
-			Element lSwitch = Walk(element).Select(i => i.Element).FirstOrDefault(e => e is Switch || e is CheckBox);
+			Element lSwitch = Parts(element).FirstOrDefault(e => e is Switch || e is CheckBox);
 			if (lSwitch is Switch lOnOff)
 			{
 				lOnOff.IsToggled = !lOnOff.IsToggled;
@@ -266,7 +311,7 @@ namespace DraroZo.AndroidHost
 			}
 			else
 			{
-				Tap(Walk(mActivity.CurrentPage).First(i => i.Element == element).Name);
+				Tap(element);
 			}
 		}
 
@@ -290,7 +335,7 @@ namespace DraroZo.AndroidHost
 			{
 				throw new ArgumentException("nothing named \"" + name + "\" on the screen");
 			}
-			return lFound.Element as T ?? throw new ArgumentException(name + " is not a " + typeof(T).Name);
+			return Parts(lFound.Element).OfType<T>().FirstOrDefault(e => !(e is VisualElement v) || v.IsVisible) ?? throw new ArgumentException(name + " has no " + typeof(T).Name);
 		}
 
 		class Shown
@@ -326,32 +371,25 @@ namespace DraroZo.AndroidHost
 
 		static void Walk(Element element, Dictionary<Element, string> names, int depth, List<Shown> list)
 		{
-			if (element is VisualElement lVisual && !lVisual.IsVisible)
+			if (element is VisualElement lVisual && !lVisual.IsVisible || element is ActivityIndicator lBusy && !lBusy.IsRunning)
 			{
 				return;
 			}
 			names.TryGetValue(element, out string lName);
-			string lText = Describe(element);
-			bool lLeaf = lText != null;
-			if (lText == null && (lName != null || (element is View lView && Tappable(lView))) && !(element is Page))
-			{
-				lText = "";
-			}
-			if (lText != null)
+			if (!(element is Page) && (lName != null || Describe(element) != null && !(element is Label lLabel && string.IsNullOrEmpty(LabelText(lLabel)))))
 			{
 				list.Add(new Shown { Element = element, Name = lName, Text = Label(element), Depth = depth });
-				list[list.Count - 1].Text = lText == "" ? null : list[list.Count - 1].Text;
 				depth++;
 			}
-			if (lLeaf)
+			// What shows its own content (a label, a list, a switch made of parts) is a leaf.
+			if ((element is Layout || element is Page) && element.GetType().GetProperty("IsToggled", typeof(bool)) == null)
 			{
-				return;
-			}
-			foreach (Element lChild in ((IElementController)element).LogicalChildren.ToList())
-			{
-				if (!(lChild is Page))
+				foreach (Element lChild in ((IElementController)element).LogicalChildren.ToList())
 				{
-					Walk(lChild, names, depth, list);
+					if (!(lChild is Page))
+					{
+						Walk(lChild, names, depth, list);
+					}
 				}
 			}
 		}
@@ -399,11 +437,11 @@ namespace DraroZo.AndroidHost
 					return "map " + lMap.MapType + Pins(lMap);
 				case WebView lWeb:
 					return "web " + (lWeb.Source is UrlWebViewSource lUrl ? lUrl.Url : lWeb.Source is HtmlWebViewSource lHtml ? "page " + lHtml.BaseUrl : "");
-				case ActivityIndicator lBusy:
-					return lBusy.IsRunning ? "busy" : "";
+				case ActivityIndicator _:
+					return "busy";
 				case ImageButton lImageButton:
 					return "button (image)";
-				case Image lImage:
+				case Image _:
 					return lTap != "" ? "image" + lTap : null;
 			}
 			if (lToggled != null)
@@ -428,7 +466,7 @@ namespace DraroZo.AndroidHost
 			lText.Append(selected >= 0 && selected < items.Count ? "\"" + items[selected] + "\"" : "(" + title + ")");
 			for (int i = 0; i < items.Count; i++)
 			{
-				lText.Append("\n    " + i + " " + items[i]);
+				lText.Append("\n  " + i + " " + items[i]);
 			}
 			return lText.ToString();
 		}
@@ -439,7 +477,7 @@ namespace DraroZo.AndroidHost
 			var lText = new StringBuilder(lRows.Count + " rows");
 			for (int i = 0; i < lRows.Count; i++)
 			{
-				lText.Append("\n    " + i + " " + CellText(lRows[i]));
+				lText.Append("\n  " + i + " " + CellText(lRows[i]));
 			}
 			return lText.ToString();
 		}
@@ -469,7 +507,7 @@ namespace DraroZo.AndroidHost
 			foreach (Pin lPin in map.Pins)
 			{
 				string lLabel = lPin.Label ?? lPin.GetType().GetProperty("Title")?.GetValue(lPin) as string;
-				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n    pin \"{0}\" {1:0.#####},{2:0.#####}", lLabel, lPin.Position.Latitude, lPin.Position.Longitude));
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  pin \"{0}\" {1:0.#####},{2:0.#####}", lLabel, lPin.Position.Latitude, lPin.Position.Longitude));
 			}
 			return lText.ToString();
 		}
@@ -494,13 +532,14 @@ namespace DraroZo.AndroidHost
 			}
 			foreach (Shown lShown in Walk(lPage))
 			{
-				lScreen.Append(new string(' ', 2 * lShown.Depth) + (lShown.Name == null ? "" : lShown.Name + ": ") + (Describe(lShown.Element) ?? "") + "\n");
+				string lIndent = new string(' ', 2 * lShown.Depth);
+				lScreen.Append(lIndent + (lShown.Name == null ? "" : lShown.Name + ": ") + (Describe(lShown.Element) ?? lShown.Element.GetType().Name).Replace("\n", "\n" + lIndent) + "\n");
 			}
 			foreach (ToolbarItem lItem in mActivity.ShownPages.SelectMany(p => p.ToolbarItems))
 			{
 				lScreen.Append("toolbar \"" + lItem.Text + "\"\n");
 			}
-			foreach (object lDialog in mActivity.Dialogs)
+			foreach (object lDialog in mActivity.Dialogs.Concat(Android.App.AlertDialog.Showing))
 			{
 				lScreen.Append(Dialog(lDialog) + "\n");
 			}
@@ -536,6 +575,9 @@ namespace DraroZo.AndroidHost
 					return "choose \"" + lSheet.Title + "\": [" + string.Join(" / ", lSheet.Buttons.Concat(new[] { lSheet.Destruction, lSheet.Cancel }).Where(b => b != null)) + "]";
 				case PromptArguments lPrompt:
 					return "prompt \"" + lPrompt.Title + "\": " + lPrompt.Message + " (type the answer, or " + lPrompt.Cancel + ")";
+				case Android.App.AlertDialog lNative:
+					return "dialog \"" + lNative.Title + "\": " + (lNative.Items != null ? "[" + string.Join(" / ", lNative.Items) + "] " : "")
+						+ (lNative.View is Android.Widget.EditText lEdit ? "entry \"" + lEdit.Text + "\" " : "") + "[" + string.Join(" / ", lNative.ButtonLabels) + "]";
 				default:
 					return "";
 			}

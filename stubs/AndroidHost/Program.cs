@@ -8,8 +8,11 @@ namespace DraroZo.AndroidHost
 	{
 		public static void Main()
 		{
+			// What the app writes to the console goes to the phone's log (stderr), not to its screen.
+			System.IO.TextWriter lScreen = Console.Out;
+			Console.SetOut(Console.Error);
 			Phone lPhone = Phone.Start();
-			Console.WriteLine(lPhone.Screen);
+			lScreen.WriteLine(lPhone.Screen);
 			string lLine;
 			while ((lLine = Console.ReadLine()) != null && lLine.Trim() != "quit")
 			{
@@ -19,9 +22,9 @@ namespace DraroZo.AndroidHost
 				}
 				if (Console.IsInputRedirected)
 				{
-					Console.WriteLine("> " + lLine);
+					lScreen.WriteLine("> " + lLine);
 				}
-				Console.WriteLine(lPhone.Do(lLine));
+				lScreen.WriteLine(lPhone.Do(lLine));
 			}
 		}
 	}

@@ -25,12 +25,12 @@ namespace Xamarin.Forms.Platform.Android
 		public static void Init(Context activity, Bundle bundle)
 		{
 			Context = activity;
+			Device.PlatformServices = new AndroidPlatformServices();
+			Device.SetIdiom(TargetIdiom.Phone);
 			if (IsInitialized)
 			{
 				return;
 			}
-			Device.PlatformServices = new AndroidPlatformServices();
-			Device.SetIdiom(TargetIdiom.Phone);
 			DependencyService.Register<ISystemResourcesProvider, SystemResourcesProvider>();
 			Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
 			IsInitialized = true;

@@ -56,9 +56,15 @@ namespace Xamarin.Forms.Platform.Android
 			Interlocked.Increment(ref mOperations);
 		}
 
+		// Work started before a Reset may complete after it: the count stays at least zero.
 		public override void OperationCompleted()
 		{
-			Interlocked.Decrement(ref mOperations);
+			int lCount;
+			do
+			{
+				lCount = Volatile.Read(ref mOperations);
+			}
+			while (lCount > 0 && Interlocked.CompareExchange(ref mOperations, lCount - 1, lCount) != lCount);
 		}
 
 		public void Enqueue(Action action)
@@ -181,7 +187,7 @@ namespace Xamarin.Forms.Platform.Android
 				{
 					if (mQueue.Count == 0 && !mBusy && !mIdlePending)
 					{
-						if (Volatile.Read(ref mOperations) <= 0 || waitingOnPerson() || DateTime.UtcNow - mLastWork >= quiet)
+						if (Volatile.Read(ref mOperations) == 0 || waitingOnPerson() || DateTime.UtcNow - mLastWork >= quiet)
 						{
 							return;
 						}

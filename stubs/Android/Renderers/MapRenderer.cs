@@ -1,6 +1,7 @@
 // Stands in for Xamarin.Forms.Maps.Android's MapRenderer: its Control is a MapView whose
 // GoogleMap reaches OnMapReady (NativeMap); the element's pins are drawn as markers made by
-// CreateMarker and follow the pins' changes; a tap on the map is the element's MapClicked.
+// CreateMarker and follow the pins' changes; a tapped pin opens its info window; a tap on the map
+// is the element's MapClicked.
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
@@ -50,6 +51,8 @@ namespace Xamarin.Forms.Maps.Android
 		{
 			map.MapClick -= OnMapClick;
 			map.MapClick += OnMapClick;
+			map.MarkerClick -= OnMarkerClick;
+			map.MarkerClick += OnMarkerClick;
 			ResetPins();
 		}
 
@@ -68,6 +71,15 @@ namespace Xamarin.Forms.Maps.Android
 		void OnMapClick(object sender, GoogleMap.MapClickEventArgs e)
 		{
 			Element?.SendMapClicked(new Position(e.Point.Latitude, e.Point.Longitude));
+		}
+
+		// A pin's marker opens its info window when tapped; other markers are left to the app.
+		void OnMarkerClick(object sender, GoogleMap.MarkerClickEventArgs e)
+		{
+			if (mPins.Any(p => p.MarkerId == e.Marker))
+			{
+				e.Handled = false;
+			}
 		}
 
 		void OnPinsChanged(object sender, NotifyCollectionChangedEventArgs e)
