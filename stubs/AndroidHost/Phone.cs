@@ -169,7 +169,7 @@ namespace DraroZo.AndroidHost
 			string lName = rest;
 			string lArgument = "";
 			int lSpace = rest.IndexOf(' ');
-			if (lSpace >= 0 && verb != "answer")
+			if (lSpace >= 0 && verb != "answer" && verb != "tap" && verb != "toggle")
 			{
 				lName = rest.Substring(0, lSpace);
 				lArgument = rest.Substring(lSpace + 1);
@@ -202,6 +202,10 @@ namespace DraroZo.AndroidHost
 					break;
 				case "back":
 					mActivity.OnBackPressed();
+					if (mActivity.IsFinishing)
+					{
+						mNote = "(nothing to go back to: Android closes the app here)";
+					}
 					break;
 				case "answer":
 					if (!(Android.App.AlertDialog.Showing.Count > 0 ? Answer(Android.App.AlertDialog.Showing.Last(), rest) : mActivity.Answer(rest)))
@@ -553,10 +557,6 @@ namespace DraroZo.AndroidHost
 				{
 					lScreen.Append("crash: " + lCrash + "\n");
 				}
-			}
-			if (mActivity.IsFinishing)
-			{
-				lScreen.Append("(Back left the app)\n");
 			}
 			if (mNote != null)
 			{
