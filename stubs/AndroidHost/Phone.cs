@@ -2,7 +2,6 @@
 // (OnCreate on the main thread), is the screen (the current page as text) and takes a person's
 // input as commands (README, "Start the app"), with the server stand-in running beside it.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
@@ -58,6 +57,7 @@ namespace DraroZo.AndroidHost
 				{
 					Directory.Delete(DataFolder, true);
 				}
+				Directory.CreateDirectory(DataFolder);
 				sPhone.Relaunch();
 				return sPhone;
 			}
@@ -302,21 +302,30 @@ namespace DraroZo.AndroidHost
 			return view.GestureRecognizers.OfType<TapGestureRecognizer>().Any();
 		}
 
+		// The switch of the element, or of the row holding it (a label names the switch beside it).
 		void Toggle(Element element)
 		{
-			Element lSwitch = Parts(element).FirstOrDefault(e => e is Switch || e is CheckBox);
-			if (lSwitch is Switch lOnOff)
+			for (Element lAround = element; lAround != null && !(lAround is Page); lAround = lAround.Parent)
 			{
-				lOnOff.IsToggled = !lOnOff.IsToggled;
+				Element lSwitch = Parts(lAround).FirstOrDefault(e => ((VisualElement)e).IsVisible && (e is Switch || e is CheckBox || e.GetType().GetProperty("IsToggled", typeof(bool)) != null));
+				Switch lOnOff = lSwitch == null ? null : Parts(lSwitch).OfType<Switch>().FirstOrDefault();
+				if (lOnOff != null)
+				{
+					lOnOff.IsToggled = !lOnOff.IsToggled;
+					return;
+				}
+				if (lSwitch is CheckBox lCheck)
+				{
+					lCheck.IsChecked = !lCheck.IsChecked;
+					return;
+				}
+				if (lSwitch != null)
+				{
+					Tap(lSwitch);
+					return;
+				}
 			}
-			else if (lSwitch is CheckBox lCheck)
-			{
-				lCheck.IsChecked = !lCheck.IsChecked;
-			}
-			else
-			{
-				Tap(element);
-			}
+			throw new ArgumentException("no switch there");
 		}
 
 		static void TapRow(ListView list, string index)

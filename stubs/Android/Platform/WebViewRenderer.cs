@@ -38,19 +38,18 @@ namespace Xamarin.Forms.Platform.Android
 
 			if (e.OldElement != null)
 			{
-				e.OldElement.PropertyChanged -= Element_PropertyChanged;
 				((IWebViewController)e.OldElement).EvaluateJavaScriptRequested -= EvaluateJavaScript;
 			}
 			if (e.NewElement != null)
 			{
-				e.NewElement.PropertyChanged += Element_PropertyChanged;
 				((IWebViewController)e.NewElement).EvaluateJavaScriptRequested += EvaluateJavaScript;
 				e.NewElement.Source?.Load(this);
 			}
 		}
 
-		void Element_PropertyChanged(object sender, PropertyChangedEventArgs e)
+		protected override void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
+			base.OnElementPropertyChanged(sender, e);
 			if (e.PropertyName == WebView.SourceProperty.PropertyName)
 			{
 				Element.Source?.Load(this);

@@ -36,12 +36,39 @@ namespace DraroZo.Tests
 		public void ARouteStartsAtThePhonesGpsPosition()
 		{
 			var lPhone = Phone.Start();
+			ApiAccess.LocationAllowed = true;
 			lPhone.Do("gps 52.04 -0.76");
-			// LOGIN + SELECT DEVICE + TAP ROUTE: filled in once the host lands
+			lPhone.Do("type txtAccount demo");
+			lPhone.Do("type txtPassword Track-2026");
+			lPhone.Do("tap Login");
+			lPhone.Do("select lvwDevices 0");
+			lPhone.Do("tap imgRoute");
 
 			var lMap = Find<CMMap>(lPhone.CurrentPage);
 			Assert.Equal(52.04, lMap.Route.First().Latitude);
 			Assert.Equal(-0.76, lMap.Route.First().Longitude);
+		}
+
+		[Fact]
+		public void AZonePanelDragIsScaledByTheScreenDensity()
+		{
+			var lPhone = Phone.Start();
+			lPhone.Do("type txtAccount demo");
+			lPhone.Do("type txtPassword Track-2026");
+			lPhone.Do("tap Login");
+			lPhone.Do("menu 3");
+			var lPage = (EditFencesPage)lPhone.CurrentPage;
+			var lPanel = (Grid)lPage.FindByName<BoxView>("boxDrag").Parent;
+			var lDrag = (IPanGestureController)lPanel.GestureRecognizers.OfType<PanGestureRecognizer>().Single();
+
+			// A finger drags the panel 10 points up; the phone's density is 1.
+			MainLoop.Main.Invoke(() =>
+			{
+				lDrag.SendPanStarted(lPanel, 1);
+				lDrag.SendPan(lPanel, 0, -10, 1);
+			});
+
+			Assert.Equal(290, lPage.FindByName<Grid>("MapGrid").RowDefinitions[2].Height.Value);
 		}
 
 		[Fact]
