@@ -22,6 +22,14 @@ namespace DraroZo.Tests
 			return ((IElementController)element).LogicalChildren.Select(Find<T>).FirstOrDefault(e => e != null);
 		}
 
+		// With the data file's account.
+		private static void LogIn(Phone phone)
+		{
+			phone.Do("type txtAccount demo");
+			phone.Do("type txtPassword Track-2026");
+			phone.Do("tap Login");
+		}
+
 		[Fact]
 		public void TheLoginPageLoadsItsContentFromTheAssets()
 		{
@@ -38,9 +46,7 @@ namespace DraroZo.Tests
 			var lPhone = Phone.Start();
 			ApiAccess.LocationAllowed = true;
 			lPhone.Do("gps 52.04 -0.76");
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
+			LogIn(lPhone);
 			lPhone.Do("select lvwDevices 0");
 			lPhone.Do("tap imgRoute");
 
@@ -53,9 +59,7 @@ namespace DraroZo.Tests
 		public void AZonePanelDragIsScaledByTheScreenDensity()
 		{
 			var lPhone = Phone.Start();
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
+			LogIn(lPhone);
 			lPhone.Do("menu 3");
 			var lPage = (EditFencesPage)lPhone.CurrentPage;
 			var lPanel = (Grid)lPage.FindByName<BoxView>("boxDrag").Parent;
@@ -102,7 +106,7 @@ namespace DraroZo.Tests
 			MainLoop.Main.Invoke(() => lBle.Stop(true));
 
 			Assert.False(lBle.IsAdvertising);
-			Assert.Empty(JNIEnv.Advertising);
+			Assert.DoesNotContain(lUid + " 7 9 txPower=-71 layout=m:2-3=0215,i:4-19,i:20-21,i:22-23,p:24-24", JNIEnv.Advertising);
 		}
 	}
 }

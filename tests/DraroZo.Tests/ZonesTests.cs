@@ -1,0 +1,103 @@
+using System.Linq;
+using DraroZo.Server;
+using Phone = DraroZo.AndroidHost.Phone;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+namespace DraroZo.Tests
+{
+	/// <summary>
+	/// The ZONES page (EditFencesPage): its map page (FencesMap.html) runs in the WebView
+	/// renderer's Jint, against the server stand-in's fences.
+	/// </summary>
+	public class ZonesTests
+	{
+		// Logged in with the data file's account, on ZONES once its map answers PageReady (the page
+		// polls it every half second).
+		private static Phone Zones()
+		{
+			Phone lPhone = Phone.Start();
+			lPhone.Do("type txtAccount demo");
+			lPhone.Do("type txtPassword Track-2026");
+			lPhone.Do("tap Login");
+			lPhone.Do("menu 3");
+			lPhone.Do("wait 1");
+			return lPhone;
+		}
+
+		// A finger on the edit (0) or delete (1) icon of the fence's row.
+		private static string TapRowIcon(Phone phone, string fence, int icon)
+		{
+			var lList = phone.CurrentPage.FindByName<ListView>("lvwFences");
+			MainLoop.Main.Invoke(() =>
+			{
+				var lCell = (ViewCell)((ITemplatedItemsView<Cell>)lList).TemplatedItems.First(c => ((Fence)c.BindingContext).Name == fence);
+				var lIcon = ((IElementController)lCell.View).Descendants().OfType<Image>().Where(i => i.GestureRecognizers.Count > 0).ElementAt(icon);
+				((TapGestureRecognizer)lIcon.GestureRecognizers[0]).SendTapped(lIcon);
+			});
+			return phone.Do("show");
+		}
+
+		[Fact]
+		public void ACircleZoneIsMadeAtAPostcode()
+		{
+			Phone lPhone = Zones();
+			Assert.Contains("choose \"Fence Type\"", lPhone.Do("tap imgNew"));
+			lPhone.Do("answer Circle");
+			Assert.Contains("prompt \"Search for a postcode\"", lPhone.Do("answer Search for a postcode"));
+			lPhone.Do("answer DZ1 2BB");
+			lPhone.Do("type txtName Market circle");
+
+			Assert.Contains("alert \"\": Fence successfully created", lPhone.Do("tap Save"));
+			Assert.Contains("\"Market circle\"", lPhone.Do("answer OK"));
+			var lFence = Assert.Single(TrackingServer.Data.Fences, f => f.Name == "Market circle");
+			Assert.Equal(52.0535, lFence.Path.Single().Latitude);
+			Assert.Equal(-0.7382, lFence.Path.Single().Longitude);
+			Assert.Equal(0.1, lFence.Radius);
+		}
+
+		[Fact]
+		public void AZonesNameIsEdited()
+		{
+			Phone lPhone = Zones();
+			Assert.Contains("txtName: entry \"School zone\"", TapRowIcon(lPhone, "School zone", 0));
+			lPhone.Do("type txtName Schoolyard");
+
+			Assert.Contains("alert \"\": Fence successfully saved", lPhone.Do("tap Save"));
+			lPhone.Do("answer OK");
+			var lFence = TrackingServer.Data.Fences.Single(f => f.DBID == 2);
+			Assert.Equal("Schoolyard", lFence.Name);
+			Assert.Equal(0.25, lFence.Radius);
+			Assert.Equal(52.0472, lFence.Path.Single().Latitude);
+		}
+
+		[Fact]
+		public void AZoneIsDeletedOnceConfirmed()
+		{
+			Phone lPhone = Zones();
+			Assert.Contains("Are you sure you want to delete fence 'Testbury Park'", TapRowIcon(lPhone, "Testbury Park", 1));
+
+			Assert.Contains("alert \"\": Fence successfully deleted", lPhone.Do("answer Confirm"));
+			Assert.DoesNotContain("Testbury Park", lPhone.Do("answer OK"));
+			Assert.DoesNotContain(TrackingServer.Data.Fences, f => f.DBID == 3);
+		}
+
+		[Fact]
+		public void AnEmptyPostcodeCancelsTheNewZone()
+		{
+			Phone lPhone = Zones();
+			int lFences = TrackingServer.Data.Fences.Count;
+			lPhone.Do("tap imgNew");
+			lPhone.Do("answer Circle");
+			lPhone.Do("answer Search for a postcode");
+
+			string lScreen = lPhone.Do("answer");
+
+			Assert.DoesNotContain("grdFence", lScreen);
+			Assert.Contains("lvwFences", lScreen);
+			Assert.Equal(lFences, TrackingServer.Data.Fences.Count);
+			Assert.Contains("choose \"Fence Type\"", lPhone.Do("tap imgNew"));
+		}
+	}
+}
