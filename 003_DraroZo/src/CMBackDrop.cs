@@ -13,6 +13,8 @@ namespace DraroZo
         public CMBackDrop()
         {
 			var LTap = new TapGestureRecognizer();
+			LTap.Tapped += Back_Tapped;
+			this.GestureRecognizers.Add(LTap);
 				
             // mDropdown comes from its field initializer, which runs before this constructor body,
             // so it is already set here.

@@ -608,6 +608,10 @@ namespace DraroZo
 				if (await App.Api.GetFences())
 				{
 					mFences = App.Api.Fences;
+					if (FencesUpdated != null)
+					{
+						FencesUpdated(this, null);
+					}
 					lvwFences.ItemsSource = null;
 					lvwFences.ItemsSource = mFences;
 					if (lFenceID > 0 && mFences.Exists(x=>x.DBID == lFenceID))

@@ -305,10 +305,9 @@ namespace DraroZo
                 }
 
                 // A new fences page is built on every visit, so it always gets the current fence
-                // list and position. Each instance subscribes to this page's FencesUpdated
-                // handlers as they stand at that moment.
+                // list and position. Its changed fences reach the map page.
                 mFencesPage = new EditFencesPage(App.Api.Fences, Cord);
-                mFencesPage.FencesUpdated += FencesUpdated;
+                mFencesPage.FencesUpdated += mHomePage.LSettings_FencesUpdated;
                 Detail = new NavigationPage(mFencesPage);
             }
             catch (Exception Ex)

@@ -317,7 +317,9 @@ namespace DraroZo
         {
             try
             {
-                if (Device != null)
+                // SelectAll clears SelectedDevice before it sets the dropdown to "All", so that
+                // change does not start a second SelectAll (which drew every pin twice).
+                if (Device != null && !(Device.dbID == -1 && App.Api.SelectedDevice == null))
                 {
                     // dbID -1 marks the "All" entry, so it selects every device instead of a
                     // single one.
@@ -487,11 +489,14 @@ namespace DraroZo
         }
 
         /// <summary>
-        /// The map is handed the current fence list from the Api.
+        /// The map is handed the current fence list from the Api while it shows fences.
         /// </summary>
-        private void LSettings_FencesUpdated(object sender, EventArgs e)
+        internal void LSettings_FencesUpdated(object sender, EventArgs e)
         {
-            MainMap.Fences = App.Api.Fences;
+            if (mCache.Fences)
+            {
+                MainMap.Fences = App.Api.Fences;
+            }
         }
 
         private void AllDevices_Tapped(object sender, EventArgs e)

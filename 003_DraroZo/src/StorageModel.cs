@@ -20,7 +20,8 @@ namespace DraroZo
         public bool AppSettings { get; set; }
         public double Timeout { get; set; }
         public string UID { get; set; }
-        public FollowEnum Follow { get; set; }
+        /// <summary>The home map starts following the selected device (its follow cycle has no FollowOff).</summary>
+        public FollowEnum Follow { get; set; } = FollowEnum.FollowDevice;
         public bool Satellite { get; set; }
         public bool Traffic { get; set; }
         public bool Route { get; set; }

@@ -16,6 +16,12 @@ namespace DraroZo.Droid
             // The beacon service, its intents and its notification read these.
             CMApp.MainActivity = this;
             CMApp.AppIcon = Resource.Drawable.icon;
+            // What ApiAccess and the pages read of this platform: its type (sent with the push
+            // token), the name prefix of 003's embedded images (the other users' marker), and the
+            // location permission, which Android grants this app.
+            ApiAccess.OS = OSTypeEnum.Android;
+            ApiAccess.ResourceSource = "PriraLia.Resources.Content.";
+            ApiAccess.LocationAllowed = true;
             LoadApplication(new App());
             App.Api.BleAdvertising = new BleBeacon();
         }

@@ -266,7 +266,37 @@ namespace DraroZo.AndroidHost
 				((IMenuItemController)lItem).Activate();
 				return;
 			}
+			string[] lParts = name.Split('.');
+			if (lParts.Length > 1 && Walk(mActivity.CurrentPage).FirstOrDefault(i => i.Name == lParts[0])?.Element is Map lMap)
+			{
+				TapPin(lMap, lParts);
+				return;
+			}
 			Tap(Find<Element>(name));
+		}
+
+		// MAP.INDEX taps that pin's marker; MAP.INDEX.window taps its open info window.
+		static void TapPin(Map map, string[] parts)
+		{
+			var lMarker = map.Pins[Index(parts[1], map.Pins.Count)].MarkerId as Android.Gms.Maps.Model.Marker;
+			Android.Gms.Maps.GoogleMap lNative = NativeMap(map);
+			if (lNative == null || lMarker == null || parts.Length > 3 || parts.Length == 3 && (parts[2] != "window" || !lMarker.IsInfoWindowShown))
+			{
+				throw new ArgumentException("nothing named \"" + string.Join(".", parts) + "\" on the screen");
+			}
+			if (parts.Length == 3)
+			{
+				lNative.TapInfoWindow(lMarker);
+			}
+			else
+			{
+				lNative.TapMarker(lMarker);
+			}
+		}
+
+		static Android.Gms.Maps.GoogleMap NativeMap(Map map)
+		{
+			return (Xamarin.Forms.Platform.Android.Platform.GetRenderer(map) as ViewRenderer<Map, Android.Gms.Maps.MapView>)?.Control?.Map;
 		}
 
 		void Tap(Element element)
@@ -343,12 +373,32 @@ namespace DraroZo.AndroidHost
 			Shown lFound = lShown.FirstOrDefault(i => i.Name == name)
 				?? lShown.FirstOrDefault(i => string.Equals(i.Name, name, StringComparison.OrdinalIgnoreCase))
 				?? lShown.FirstOrDefault(i => i.Text == name && i.Element is T)
-				?? lShown.FirstOrDefault(i => string.Equals(i.Text, name, StringComparison.OrdinalIgnoreCase) && i.Element is T);
+				?? lShown.FirstOrDefault(i => string.Equals(i.Text, name, StringComparison.OrdinalIgnoreCase) && i.Element is T)
+				?? RowImage(lShown, name);
 			if (lFound == null)
 			{
 				throw new ArgumentException("nothing named \"" + name + "\" on the screen");
 			}
 			return Parts(lFound.Element).OfType<T>().FirstOrDefault(e => !(e is VisualElement v) || v.IsVisible) ?? throw new ArgumentException(name + " has no " + typeof(T).Name);
+		}
+
+		// LIST.ROW.IMAGE: the tappable image of that row of the list, by its source's file name.
+		static Shown RowImage(List<Shown> shown, string name)
+		{
+			string[] lParts = name.Split('.');
+			if (lParts.Length != 3 || !(shown.FirstOrDefault(i => i.Name == lParts[0])?.Element is ListView lList))
+			{
+				return null;
+			}
+			var lRows = ((ITemplatedItemsView<Cell>)lList).TemplatedItems;
+			Element lImage = lRows[Index(lParts[1], lRows.Count)] is ViewCell lCell ? Parts(lCell.View).FirstOrDefault(e => string.Equals(ImageName(e), lParts[2], StringComparison.OrdinalIgnoreCase)) : null;
+			return lImage == null ? null : new Shown { Element = lImage, Name = name };
+		}
+
+		// A tappable image goes by its source's file name, without the extension.
+		static string ImageName(Element element)
+		{
+			return element is Image lImage && Tappable(lImage) && lImage.Source is FileImageSource lFile ? Path.GetFileNameWithoutExtension(lFile.File) : null;
 		}
 
 		class Shown
@@ -424,7 +474,7 @@ namespace DraroZo.AndroidHost
 		}
 
 		// What the element shows, for the leaves of the screen; null for what only holds others.
-		static string Describe(Element element)
+		static string Describe(Element element, string name = null)
 		{
 			string lTap = element is View lView && Tappable(lView) ? " (tap)" : "";
 			PropertyInfo lToggled = element.GetType().GetProperty("IsToggled", typeof(bool));
@@ -445,9 +495,9 @@ namespace DraroZo.AndroidHost
 				case CheckBox lCheck:
 					return lCheck.IsChecked ? "on" : "off";
 				case ListView lList:
-					return "list " + Rows(lList);
+					return "list " + Rows(lList, name);
 				case Map lMap:
-					return "map " + lMap.MapType + Pins(lMap);
+					return "map " + lMap.MapType + Region(lMap.VisibleRegion) + (NativeMap(lMap)?.TrafficEnabled == true ? ", traffic" : "") + Pins(lMap, name) + Overlays(lMap);
 				case WebView lWeb:
 					return "web " + (lWeb.Source is UrlWebViewSource lUrl ? lUrl.Url : lWeb.Source is HtmlWebViewSource lHtml ? "page " + lHtml.BaseUrl : "");
 				case ActivityIndicator _:
@@ -484,18 +534,19 @@ namespace DraroZo.AndroidHost
 			return lText.ToString();
 		}
 
-		static string Rows(ListView list)
+		static string Rows(ListView list, string name)
 		{
 			var lRows = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
 			var lText = new StringBuilder(lRows.Count + " rows");
 			for (int i = 0; i < lRows.Count; i++)
 			{
-				lText.Append("\n  " + i + " " + CellText(lRows[i]));
+				lText.Append("\n  " + i + " " + CellText(lRows[i], name == null ? null : name + "." + i));
 			}
 			return lText.ToString();
 		}
 
-		static string CellText(Cell cell)
+		// A row's tappable images are named ROW.IMAGE (ROW: the list's name and the row's index).
+		static string CellText(Cell cell, string row = null)
 		{
 			switch (cell)
 			{
@@ -508,19 +559,58 @@ namespace DraroZo.AndroidHost
 				case ViewCell lView:
 					var lList = new List<Shown>();
 					Walk(lView.View, new Dictionary<Element, string>(), 0, lList);
-					return string.Join(" | ", lList.Select(i => Describe(i.Element)).Where(t => !string.IsNullOrEmpty(t)));
+					return string.Join(" | ", lList.Select(i => (ImageName(i.Element) != null && row != null ? row + "." + ImageName(i.Element) + ": " : "") + Describe(i.Element)).Where(t => !string.IsNullOrEmpty(t)));
 				default:
 					return "";
 			}
 		}
 
-		static string Pins(Map map)
+		static string Region(MapSpan region)
+		{
+			return region == null ? "" : string.Format(CultureInfo.InvariantCulture, " at {0:0.#####},{1:0.#####} within {2:0}m", region.Center.Latitude, region.Center.Longitude, region.Radius.Meters);
+		}
+
+		// Each pin is named MAP.INDEX, its open info window MAP.INDEX.window.
+		static string Pins(Map map, string name)
 		{
 			var lText = new StringBuilder(", " + map.Pins.Count + " pins");
-			foreach (Pin lPin in map.Pins)
+			for (int i = 0; i < map.Pins.Count; i++)
 			{
+				Pin lPin = map.Pins[i];
 				string lLabel = lPin.Label ?? lPin.GetType().GetProperty("Title")?.GetValue(lPin) as string;
-				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  pin \"{0}\" {1:0.#####},{2:0.#####}", lLabel, lPin.Position.Latitude, lPin.Position.Longitude));
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  {3}pin \"{0}\" {1:0.#####},{2:0.#####}", lLabel, lPin.Position.Latitude, lPin.Position.Longitude, name == null ? "" : name + "." + i + ": "));
+				if (lPin.MarkerId is Android.Gms.Maps.Model.Marker lMarker && lMarker.IsInfoWindowShown)
+				{
+					lText.Append("\n    " + (name == null ? "" : name + "." + i + ".window: ") + "info window \"" + lMarker.Title + "\" \"" + lMarker.Snippet + "\"");
+				}
+			}
+			return lText.ToString();
+		}
+
+		// What the app drew on the map itself: circles, areas, lines and markers that are no pin's.
+		static string Overlays(Map map)
+		{
+			Android.Gms.Maps.GoogleMap lNative = NativeMap(map);
+			if (lNative == null)
+			{
+				return "";
+			}
+			var lText = new StringBuilder();
+			foreach (var lCircle in lNative.Circles)
+			{
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  circle {0:0.#####},{1:0.#####} {2:0}m", lCircle.Center.Latitude, lCircle.Center.Longitude, lCircle.Radius));
+			}
+			foreach (var lArea in lNative.Polygons)
+			{
+				lText.Append("\n  area " + string.Join(" ", lArea.Points.Select(p => string.Format(CultureInfo.InvariantCulture, "{0:0.#####},{1:0.#####}", p.Latitude, p.Longitude))));
+			}
+			foreach (var lLine in lNative.Polylines)
+			{
+				lText.Append("\n  line " + lLine.Points.Count + " points");
+			}
+			foreach (var lMarker in lNative.Markers.Where(m => map.Pins.All(p => p.MarkerId != m)))
+			{
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  marker \"{0}\" {1:0.#####},{2:0.#####}", lMarker.Title, lMarker.Position.Latitude, lMarker.Position.Longitude));
 			}
 			return lText.ToString();
 		}
@@ -546,7 +636,7 @@ namespace DraroZo.AndroidHost
 			foreach (Shown lShown in Walk(lPage))
 			{
 				string lIndent = new string(' ', 2 * lShown.Depth);
-				lScreen.Append(lIndent + (lShown.Name == null ? "" : lShown.Name + ": ") + (Describe(lShown.Element) ?? lShown.Element.GetType().Name).Replace("\n", "\n" + lIndent) + "\n");
+				lScreen.Append(lIndent + (lShown.Name == null ? "" : lShown.Name + ": ") + (Describe(lShown.Element, lShown.Name) ?? lShown.Element.GetType().Name).Replace("\n", "\n" + lIndent) + "\n");
 			}
 			foreach (ToolbarItem lItem in mActivity.ShownPages.SelectMany(p => p.ToolbarItems))
 			{

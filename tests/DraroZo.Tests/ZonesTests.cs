@@ -1,8 +1,6 @@
 using System.Linq;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
-using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
 
 namespace DraroZo.Tests
@@ -24,19 +22,6 @@ namespace DraroZo.Tests
 			lPhone.Do("menu 3");
 			lPhone.Do("wait 1");
 			return lPhone;
-		}
-
-		// A finger on the edit (0) or delete (1) icon of the fence's row.
-		private static string TapRowIcon(Phone phone, string fence, int icon)
-		{
-			var lList = phone.CurrentPage.FindByName<ListView>("lvwFences");
-			MainLoop.Main.Invoke(() =>
-			{
-				var lCell = (ViewCell)((ITemplatedItemsView<Cell>)lList).TemplatedItems.First(c => ((Fence)c.BindingContext).Name == fence);
-				var lIcon = ((IElementController)lCell.View).Descendants().OfType<Image>().Where(i => i.GestureRecognizers.Count > 0).ElementAt(icon);
-				((TapGestureRecognizer)lIcon.GestureRecognizers[0]).SendTapped(lIcon);
-			});
-			return phone.Do("show");
 		}
 
 		[Fact]
@@ -61,7 +46,7 @@ namespace DraroZo.Tests
 		public void AZonesNameIsEdited()
 		{
 			Phone lPhone = Zones();
-			Assert.Contains("txtName: entry \"School zone\"", TapRowIcon(lPhone, "School zone", 0));
+			Assert.Contains("txtName: entry \"School zone\"", lPhone.Do("tap lvwFences.1.Editor"));
 			lPhone.Do("type txtName Schoolyard");
 
 			Assert.Contains("alert \"\": Fence successfully saved", lPhone.Do("tap Save"));
@@ -76,7 +61,7 @@ namespace DraroZo.Tests
 		public void AZoneIsDeletedOnceConfirmed()
 		{
 			Phone lPhone = Zones();
-			Assert.Contains("Are you sure you want to delete fence 'Testbury Park'", TapRowIcon(lPhone, "Testbury Park", 1));
+			Assert.Contains("Are you sure you want to delete fence 'Testbury Park'", lPhone.Do("tap lvwFences.2.Delete"));
 
 			Assert.Contains("alert \"\": Fence successfully deleted", lPhone.Do("answer Confirm"));
 			Assert.DoesNotContain("Testbury Park", lPhone.Do("answer OK"));
