@@ -44,8 +44,6 @@ namespace DraroZo.Tests
 		public void ARouteStartsAtThePhonesGpsPosition()
 		{
 			var lPhone = Phone.Start();
-			// The phone grants the location permission (the app itself never sets this yet).
-			ApiAccess.LocationAllowed = true;
 			lPhone.Do("gps 52.04 -0.76");
 			LogIn(lPhone);
 			lPhone.Do("select lvwDevices 0");
