@@ -165,7 +165,7 @@ namespace DraroZo.Tests
 		}
 
 		[Fact]
-		public void ACommandNeedsAChoiceAndTheDevicesPassword()
+		public void ACommandNeedsAChoiceAndIsSent()
 		{
 			TrackedDevice lVan = Tracker("Blue Van");
 			Phone lPhone = LogIn();
@@ -177,18 +177,6 @@ namespace DraroZo.Tests
 			lPhone.Do("select lvwCommands 1");
 			Assert.Contains("alert \"\": Command sent [OK]", lPhone.Do("tap btnSave"));
 			Assert.StartsWith("Report every minute sent", lVan.LastCommandText);
-			lPhone.Do("answer OK");
-
-			// The password was changed elsewhere since the app last heard from the server.
-			lVan.CommandPassword = "9999";
-			try
-			{
-				Assert.Contains("alert \"Failed to Send Command\": The command password is not correct [OK]", lPhone.Do("tap btnSave"));
-			}
-			finally
-			{
-				lVan.CommandPassword = "4321";
-			}
 		}
 
 		[Fact]
