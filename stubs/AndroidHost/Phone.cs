@@ -3,11 +3,13 @@
 // input as commands (README, "Start the app"), with the server stand-in running beside it.
 using System;
 using System.Collections.Generic;
+using DiagnosticListener = System.Diagnostics.DiagnosticListener;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using DraroZo.Droid;
 using DraroZo.Server;
 using Xamarin.Forms;
@@ -23,6 +25,7 @@ namespace DraroZo.AndroidHost
 		static readonly TimeSpan Quiet = TimeSpan.FromSeconds(10);
 		static readonly object sLock = new object();
 		static Phone sPhone;
+		static readonly IDisposable sNetwork = DiagnosticListener.AllListeners.Subscribe(new Network());
 
 		readonly List<string> mBrowser = new List<string>();
 		readonly List<string> mCrashes = new List<string>();
@@ -143,7 +146,54 @@ namespace DraroZo.AndroidHost
 
 		void Settle()
 		{
-			MainLoop.Main.WaitIdle(() => mActivity.Dialogs.Count > 0 || Android.App.AlertDialog.Showing.Count > 0, Quiet);
+			Func<bool> lWaitingOnPerson = () => mActivity.Dialogs.Count > 0 || Android.App.AlertDialog.Showing.Count > 0;
+			DateTime lGiveUp = DateTime.UtcNow + Quiet;
+			MainLoop.Main.WaitIdle(lWaitingOnPerson, Quiet);
+			// The app's calls still on the network (the 5-second refresh, say) are answered first.
+			while (!lWaitingOnPerson() && DateTime.UtcNow < lGiveUp && !Network.Quiet)
+			{
+				Thread.Sleep(20);
+				MainLoop.Main.WaitIdle(lWaitingOnPerson, Quiet);
+			}
+		}
+
+		/// <summary>The phone's network activity: the app's HTTP calls in flight.</summary>
+		class Network : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
+		{
+			static int sCalls;
+			static DateTime sLastAnswer;
+
+			// No call in flight, and the last answer has had a moment to reach the main loop.
+			public static bool Quiet => Volatile.Read(ref sCalls) == 0 && DateTime.UtcNow - sLastAnswer > TimeSpan.FromMilliseconds(50);
+
+			public void OnNext(DiagnosticListener listener)
+			{
+				if (listener.Name == "HttpHandlerDiagnosticListener")
+				{
+					listener.Subscribe(this);
+				}
+			}
+
+			public void OnNext(KeyValuePair<string, object> value)
+			{
+				if (value.Key == "System.Net.Http.HttpRequestOut.Start")
+				{
+					Interlocked.Increment(ref sCalls);
+				}
+				else if (value.Key == "System.Net.Http.HttpRequestOut.Stop")
+				{
+					sLastAnswer = DateTime.UtcNow;
+					Interlocked.Decrement(ref sCalls);
+				}
+			}
+
+			public void OnCompleted()
+			{
+			}
+
+			public void OnError(Exception error)
+			{
+			}
 		}
 
 		void Opened(string url)
