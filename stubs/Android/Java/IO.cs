@@ -14,14 +14,9 @@ namespace Java.Util {
 		public Date (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		// Milliseconds since 1970-01-01 UTC, as java.util.Date keeps them.
-		public unsafe Date (long date) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public Date (long date) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (date);
-			IntPtr klass = JNIEnv.FindClass ("java/util/Date");
-			IntPtr ctor = JNIEnv.GetMethodID (klass, "<init>", "(J)V");
-			SetHandle (JNIEnv.StartCreateInstance (klass, ctor, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, klass, ctor, __args);
+			CreatePeer ("(J)V", new JValue (date));
 		}
 
 		public long Time {

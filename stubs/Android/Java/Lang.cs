@@ -13,8 +13,7 @@ namespace Java.Lang {
 		// A managed-made object gets its Java peer, as a Java callable wrapper does on Android.
 		public Object ()
 		{
-			SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, "()V");
+			CreatePeer ("()V");
 		}
 
 		public Object (IntPtr handle, JniHandleOwnership transfer)
@@ -32,6 +31,13 @@ namespace Java.Lang {
 
 		protected virtual Type ThresholdType {
 			get { return typeof (Object); }
+		}
+
+		// Makes the Java object of this peer's class with that constructor and its arguments.
+		protected void CreatePeer (string signature, params JValue[] args)
+		{
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), signature, args), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, signature, args);
 		}
 
 		// Binds this peer to the Java object; the table keeps the object, so ownership changes
@@ -78,10 +84,6 @@ namespace Java.Lang {
 	public sealed class Class : Object {
 		public Class (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
-		public string Name {
-			get { return JNIEnv.ClassName (Handle).Replace ('/', '.'); }
-		}
-
 		public static Class FromType (Type type)
 		{
 			return GetObject<Class> (JNIEnv.FindClass (type), JniHandleOwnership.DoNotTransfer);
@@ -92,14 +94,9 @@ namespace Java.Lang {
 	public sealed class Long : Object {
 		public Long (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
-		public unsafe Long (long value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public Long (long value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (value);
-			IntPtr klass = JNIEnv.FindClass ("java/lang/Long");
-			IntPtr ctor = JNIEnv.GetMethodID (klass, "<init>", "(J)V");
-			SetHandle (JNIEnv.StartCreateInstance (klass, ctor, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, klass, ctor, __args);
+			CreatePeer ("(J)V", new JValue (value));
 		}
 
 		public long LongValue ()
@@ -112,14 +109,9 @@ namespace Java.Lang {
 	public sealed class Boolean : Object {
 		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
-		public unsafe Boolean (bool value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public Boolean (bool value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			JValue* __args = stackalloc JValue [1];
-			__args [0] = new JValue (value);
-			IntPtr klass = JNIEnv.FindClass ("java/lang/Boolean");
-			IntPtr ctor = JNIEnv.GetMethodID (klass, "<init>", "(Z)V");
-			SetHandle (JNIEnv.StartCreateInstance (klass, ctor, __args), JniHandleOwnership.TransferLocalRef);
-			JNIEnv.FinishCreateInstance (Handle, klass, ctor, __args);
+			CreatePeer ("(Z)V", new JValue (value));
 		}
 
 		public bool BooleanValue ()

@@ -23,7 +23,9 @@ namespace Android.Runtime {
 		}
 
 		sealed class Member {
-			public string Class, Name, Signature;
+			public string Name, Signature;
+			public string Key;                          // "class.name", as behaviours are keyed
+			public string Return;                       // the signature's return type
 		}
 
 		static readonly object gate = new object ();
@@ -46,10 +48,6 @@ namespace Android.Runtime {
 				foreach (var p in o.Props)
 					objects [beacon].Props [p.Key] = p.Value;
 				return beacon;
-			},
-			["org/altbeacon/beacon/BeaconParser.setBeaconLayout"] = (h, o, a) => {
-				o.Props ["BeaconLayout"] = a [0];
-				return h;
 			},
 			["org/altbeacon/beacon/BeaconTransmitter.startAdvertising"] = (h, o, a) => {
 				if (a.Length > 0)
@@ -239,7 +237,7 @@ namespace Android.Runtime {
 			lock (gate) {
 				if (!memberIds.TryGetValue (key, out IntPtr id)) {
 					memberIds [key] = id = new IntPtr (++next);
-					members [id] = new Member { Class = klass, Name = name, Signature = sig };
+					members [id] = new Member { Name = name, Signature = sig, Key = klass + "." + name, Return = sig.Substring (sig.IndexOf (')') + 1) };
 				}
 				return id;
 			}
@@ -315,7 +313,8 @@ namespace Android.Runtime {
 
 		public static unsafe void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, JValue* constructorParameters)
 		{
-			Get (instance).CtorArgs = Args (members [constructorId].Signature, constructorParameters);
+			lock (gate)
+				Get (instance).CtorArgs = Args (members [constructorId].Signature, constructorParameters);
 		}
 
 		public static unsafe void FinishCreateInstance (IntPtr instance, IntPtr jclass, IntPtr constructorId, params JValue[] constructorParameters)
@@ -382,12 +381,12 @@ namespace Android.Runtime {
 
 		static unsafe object Call (IntPtr self, IntPtr jmethod, JValue* args)
 		{
-			Member m = members [jmethod];
 			lock (gate) {
+				Member m = members [jmethod];
 				JObject o = Get (self);
 				object[] a = Args (m.Signature, args);
-				string ret = m.Signature.Substring (m.Signature.IndexOf (')') + 1);
-				if (behaviours.TryGetValue (m.Class + "." + m.Name, out Behaviour b))
+				string ret = m.Return;
+				if (behaviours.TryGetValue (m.Key, out Behaviour b))
 					return b (self, o, a);
 				if (m.Name.Length > 3 && m.Name.StartsWith ("set") && a.Length == 1) {
 					o.Props [m.Name.Substring (3)] = a [0];
@@ -451,9 +450,10 @@ namespace Android.Runtime {
 
 		static object GetField (IntPtr target, IntPtr jfieldID)
 		{
-			Member f = members [jfieldID];
-			lock (gate)
+			lock (gate) {
+				Member f = members [jfieldID];
 				return Get (target).Fields.TryGetValue (f.Name, out object v) ? v : Default (f.Signature);
+			}
 		}
 
 		static void SetField (IntPtr target, IntPtr jfieldID, object value)

@@ -44,7 +44,7 @@ namespace Android.Runtime {
 		public bool Contains (T item) => IndexOf (item) >= 0;
 		public void CopyTo (T[] array, int arrayIndex) => Read ().CopyTo (array, arrayIndex);
 		public int IndexOf (T item) => Read ().IndexOf (item);
-		List<T> Read () => Items.ToList ().Select (JavaElements.FromJava<T>).ToList ();
+		List<T> Read () => Items.Select (JavaElements.FromJava<T>).ToList ();
 
 		public bool Remove (T item)
 		{
@@ -177,7 +177,7 @@ namespace Android.Runtime {
 
 		List<KeyValuePair<K, V>> Read ()
 		{
-			return Map.ToList ().Select (e => new KeyValuePair<K, V> (JavaElements.FromJava<K> (e.Key), JavaElements.FromJava<V> (e.Value))).ToList ();
+			return Map.Select (e => new KeyValuePair<K, V> (JavaElements.FromJava<K> (e.Key), JavaElements.FromJava<V> (e.Value))).ToList ();
 		}
 
 		IEnumerator IEnumerable.GetEnumerator () => GetEnumerator ();
