@@ -4,6 +4,7 @@ using System.Text.Json;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
 using Xunit;
+using static DraroZo.Tests.DemoAccount;
 
 namespace DraroZo.Tests
 {
@@ -14,15 +15,6 @@ namespace DraroZo.Tests
 	/// </summary>
 	public class AccountJobsTests
 	{
-		static Phone LogIn()
-		{
-			Phone lPhone = Phone.Start();
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
-			return lPhone;
-		}
-
 		// Eight quick taps on the logo open the server URL page.
 		static string OpenServerUrl(Phone phone)
 		{
@@ -103,6 +95,7 @@ namespace DraroZo.Tests
 				Phone lPhone = LogIn();
 				lPhone.Do("menu 5");
 				lPhone.Do("tap AccountGrid");
+				Assert.IsType<AccountSettingsPage>(lPhone.CurrentPage);
 				lPhone.Do("tap LanguageGrid");
 				lPhone.Do("select lvwSettings 1");
 				Assert.Contains("lblLanguage: \"French\"", lPhone.Do("back"));
@@ -129,6 +122,7 @@ namespace DraroZo.Tests
 				Phone lPhone = LogIn();
 				lPhone.Do("menu 5");
 				lPhone.Do("tap PasswordGrid");
+				Assert.IsType<ChangePasswordPage>(lPhone.CurrentPage);
 				lPhone.Do("type txtOld Track-2026");
 				lPhone.Do("type txtNew Track-2027");
 				lPhone.Do("type txtConfirm Track-2028");
@@ -154,6 +148,7 @@ namespace DraroZo.Tests
 			Phone lPhone = LogIn();
 			lPhone.Do("menu 5");
 			lPhone.Do("tap AddDeviceGrid");
+			Assert.IsType<AddDevicePage>(lPhone.CurrentPage);
 
 			Assert.Contains("alert \"Missing Details\": Please enter your email address [OK]", lPhone.Do("tap btnSave"));
 			lPhone.Do("answer OK");

@@ -14,9 +14,11 @@ namespace DraroZo.Tests
 	public class BleBeaconTests
 	{
 		const string Uid = "6a1f0c2e-93b4-4d57-8e21-5c0b7d9e4f13";
+		// What the phone's advertiser sends for Uid, major 7, minor 9 in the iBeacon layout.
+		const string Advert = Uid + " 7 9 txPower=-71 layout=m:2-3=0215,i:4-19,i:20-21,i:22-23,p:24-24";
 
 		[Fact]
-		public void StartGivenBeforeTheServiceHasStartedRunsOnceItHas()
+		public void StartGivenBeforeTheServiceHasStartedRunsOnceItHasAndStopEndsIt()
 		{
 			Phone lPhone = Phone.Start();
 			BleBeacon lBeacon = (BleBeacon)App.Api.BleAdvertising;
@@ -36,7 +38,12 @@ namespace DraroZo.Tests
 			Assert.Equal(ServiceStatusEnum.Started, lBeacon.ServiceStatus);
 			Assert.Empty(lBeacon.PendingCommands);
 			Assert.True(lBeacon.IsAdvertising);
-			Assert.Contains(Uid + " 7 9 txPower=-71 layout=m:2-3=0215,i:4-19,i:20-21,i:22-23,p:24-24", JNIEnv.Advertising);
+			Assert.Contains(Advert, JNIEnv.Advertising);
+
+			MainLoop.Main.Invoke(() => lBeacon.Stop(true));
+
+			Assert.False(lBeacon.IsAdvertising);
+			Assert.DoesNotContain(Advert, JNIEnv.Advertising);
 		}
 	}
 }

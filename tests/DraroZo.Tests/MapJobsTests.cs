@@ -6,6 +6,7 @@ using System.Text.Json;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
 using Xunit;
+using static DraroZo.Tests.DemoAccount;
 
 namespace DraroZo.Tests
 {
@@ -15,15 +16,6 @@ namespace DraroZo.Tests
 	/// </summary>
 	public class MapJobsTests
 	{
-		static Phone LogIn()
-		{
-			Phone lPhone = Phone.Start();
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
-			return lPhone;
-		}
-
 		static TrackedDevice Tracker(string name)
 		{
 			return TrackingServer.Data.Devices.Single(d => d.Name == name);
@@ -153,9 +145,7 @@ namespace DraroZo.Tests
 		{
 			Phone lPhone = Phone.Start();
 			lPhone.Do("gps 52.05 -0.70");
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
+			LogIn(lPhone);
 			lPhone.Do("select lvwDevices 0");
 
 			Assert.Contains("map Street at 52.05,-0.7 within 805m", lPhone.Do("tap imgFollow"));

@@ -4,6 +4,7 @@ using System.Linq;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
 using Xunit;
+using static DraroZo.Tests.DemoAccount;
 
 namespace DraroZo.Tests
 {
@@ -13,15 +14,6 @@ namespace DraroZo.Tests
 	/// </summary>
 	public class PagesTests
 	{
-		static Phone LogIn()
-		{
-			Phone lPhone = Phone.Start();
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
-			return lPhone;
-		}
-
 		[Fact]
 		public void SettingsSavesThePhonesNameOnTheServerAndShowsItOnTheNextVisit()
 		{
@@ -37,22 +29,6 @@ namespace DraroZo.Tests
 			Assert.IsType<SettingsPage>(lPhone.CurrentPage);
 			Assert.Contains("txtFriendlyName: entry \"Pocket Phone\"", lScreen);
 			Assert.Contains(TrackingServer.Data.Phones, p => p.Name == "Pocket Phone");
-		}
-
-		[Fact]
-		public void SettingsOpensAccountSettingsChangePasswordAndAddDevice()
-		{
-			Phone lPhone = LogIn();
-			lPhone.Do("menu 5");
-
-			lPhone.Do("tap AccountGrid");
-			Assert.IsType<AccountSettingsPage>(lPhone.CurrentPage);
-			lPhone.Do("back");
-			lPhone.Do("tap PasswordGrid");
-			Assert.IsType<ChangePasswordPage>(lPhone.CurrentPage);
-			lPhone.Do("back");
-			lPhone.Do("tap AddDeviceGrid");
-			Assert.IsType<AddDevicePage>(lPhone.CurrentPage);
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System.Linq;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
 using Xunit;
+using static DraroZo.Tests.DemoAccount;
 
 namespace DraroZo.Tests
 {
@@ -15,10 +16,7 @@ namespace DraroZo.Tests
 		// polls it every half second).
 		private static Phone Zones()
 		{
-			Phone lPhone = Phone.Start();
-			lPhone.Do("type txtAccount demo");
-			lPhone.Do("type txtPassword Track-2026");
-			lPhone.Do("tap Login");
+			Phone lPhone = LogIn();
 			lPhone.Do("menu 3");
 			lPhone.Do("wait 1");
 			return lPhone;
