@@ -9,11 +9,13 @@ namespace Java.Lang {
 	public class Object : IJavaObject, IDisposable {
 
 		IntPtr handle;
+		bool peerWanted;
 
-		// A managed-made object gets its Java peer, as a Java callable wrapper does on Android.
+		// A managed-made object gets its Java peer, as a Java callable wrapper does on Android:
+		// here when Java first needs it, so objects Java never sees are not kept in its table.
 		public Object ()
 		{
-			CreatePeer ("()V");
+			peerWanted = true;
 		}
 
 		public Object (IntPtr handle, JniHandleOwnership transfer)
@@ -22,7 +24,13 @@ namespace Java.Lang {
 		}
 
 		public IntPtr Handle {
-			get { return handle; }
+			get {
+				if (peerWanted) {
+					peerWanted = false;
+					CreatePeer ("()V");
+				}
+				return handle;
+			}
 		}
 
 		protected virtual IntPtr ThresholdClass {
@@ -68,6 +76,7 @@ namespace Java.Lang {
 		// Drops the peer; the Java object itself stays for other holders.
 		protected virtual void Dispose (bool disposing)
 		{
+			peerWanted = false;
 			if (handle == IntPtr.Zero)
 				return;
 			JNIEnv.RemovePeer (handle, this);
@@ -76,7 +85,7 @@ namespace Java.Lang {
 
 		public override string ToString ()
 		{
-			return handle == IntPtr.Zero ? base.ToString () : JNIEnv.Describe (handle);
+			return Handle == IntPtr.Zero ? base.ToString () : JNIEnv.Describe (handle);
 		}
 	}
 
