@@ -1,6 +1,7 @@
 // Stands in for Mono.Android's Android.Runtime basics (JValue, JniHandleOwnership, IJavaObject,
 // RegisterAttribute, GeneratedEnumAttribute, JNINativeWrapper, ResourceIdManager).
 using System;
+using System.Reflection;
 using System.Runtime.InteropServices;
 
 namespace Android.Runtime {
@@ -66,9 +67,17 @@ namespace Android.Runtime {
 	}
 
 	public static class ResourceIdManager {
-		// The resource ids are compiled constants here; nothing is renumbered at run time.
+		static bool updated;
+
+		// Once, as on Android: the app's Resource class (the one made with an UpdateIdValues)
+		// gives the libraries' ids the app's own values.
 		public static void UpdateIdValues ()
 		{
+			if (updated)
+				return;
+			updated = true;
+			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies ())
+				assembly.GetType (assembly.GetName ().Name + ".Resource")?.GetMethod ("UpdateIdValues", BindingFlags.Public | BindingFlags.Static)?.Invoke (null, null);
 		}
 	}
 }

@@ -125,7 +125,7 @@ namespace Android.Views
 				{
 					using (xml)
 					{
-						View view = Create(XElement.Load(xml), assembly);
+						View view = Create(XElement.Load(xml), ResourceFields(assembly, "Id").ToList());
 						if (root == null)
 						{
 							return view;
@@ -138,7 +138,7 @@ namespace Android.Views
 			throw new ArgumentException("No layout resource with id " + resource);
 		}
 
-		View Create(XElement element, Assembly assembly)
+		View Create(XElement element, List<FieldInfo> ids)
 		{
 			string name = element.Name.LocalName;
 			Type type = typeof(View).Assembly.GetType("Android.Widget." + name) ?? typeof(View).Assembly.GetType("Android.Views." + name);
@@ -146,11 +146,11 @@ namespace Android.Views
 			string id = (string)element.Attribute(AndroidNs + "id");
 			if (id != null)
 			{
-				view.Id = (int)ResourceFields(assembly, "Id").First(f => f.Name == id.Substring(id.IndexOf('/') + 1)).GetValue(null);
+				view.Id = (int)ids.First(f => f.Name == id.Substring(id.IndexOf('/') + 1)).GetValue(null);
 			}
 			foreach (XElement child in element.Elements())
 			{
-				((ViewGroup)view).AddView(Create(child, assembly));
+				((ViewGroup)view).AddView(Create(child, ids));
 			}
 			return view;
 		}
