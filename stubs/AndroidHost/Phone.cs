@@ -319,15 +319,28 @@ namespace DraroZo.AndroidHost
 			string[] lParts = name.Split('.');
 			if (lParts.Length > 1 && Walk(mActivity.CurrentPage).FirstOrDefault(i => i.Name == lParts[0])?.Element is Map lMap)
 			{
-				TapPin(lMap, lParts);
+				TapMap(lMap, lParts);
 				return;
 			}
 			Tap(Find<Element>(name));
 		}
 
-		// MAP.INDEX taps that pin's marker; MAP.INDEX.window taps its open info window.
-		static void TapPin(Map map, string[] parts)
+		// MAP.INDEX taps that pin's marker; MAP.INDEX.window taps its open info window; MAP.circle.INDEX
+		// and MAP.area.INDEX tap the map inside that circle or area.
+		static void TapMap(Map map, string[] parts)
 		{
+			Android.Gms.Maps.GoogleMap lShapes = NativeMap(map);
+			if (lShapes != null && parts.Length == 3 && parts[1] == "circle")
+			{
+				lShapes.TapMap(lShapes.Circles[Index(parts[2], lShapes.Circles.Count)].Center);
+				return;
+			}
+			if (lShapes != null && parts.Length == 3 && parts[1] == "area")
+			{
+				var lPoints = lShapes.Polygons[Index(parts[2], lShapes.Polygons.Count)].Points;
+				lShapes.TapMap(new Android.Gms.Maps.Model.LatLng(lPoints.Average(p => p.Latitude), lPoints.Average(p => p.Longitude)));
+				return;
+			}
 			var lMarker = map.Pins[Index(parts[1], map.Pins.Count)].MarkerId as Android.Gms.Maps.Model.Marker;
 			Android.Gms.Maps.GoogleMap lNative = NativeMap(map);
 			if (lNative == null || lMarker == null || parts.Length > 3 || parts.Length == 3 && (parts[2] != "window" || !lMarker.IsInfoWindowShown))
@@ -354,6 +367,12 @@ namespace DraroZo.AndroidHost
 			if (element is IButtonController lButton)
 			{
 				lButton.SendClicked();
+				return;
+			}
+			// The map itself is tapped where it is centred.
+			if (element is Map lMap && NativeMap(lMap) != null && lMap.VisibleRegion != null)
+			{
+				NativeMap(lMap).TapMap(new Android.Gms.Maps.Model.LatLng(lMap.VisibleRegion.Center.Latitude, lMap.VisibleRegion.Center.Longitude));
 				return;
 			}
 			View lTarget = Parts(element).OfType<View>().FirstOrDefault(v => v.IsVisible && Tappable(v));
@@ -547,7 +566,7 @@ namespace DraroZo.AndroidHost
 				case ListView lList:
 					return "list " + Rows(lList, name);
 				case Map lMap:
-					return "map " + lMap.MapType + Region(lMap.VisibleRegion) + (NativeMap(lMap)?.TrafficEnabled == true ? ", traffic" : "") + Pins(lMap, name) + Overlays(lMap);
+					return "map " + lMap.MapType + Region(lMap.VisibleRegion) + (NativeMap(lMap)?.TrafficEnabled == true ? ", traffic" : "") + Pins(lMap, name) + Overlays(lMap, name);
 				case WebView lWeb:
 					return "web " + (lWeb.Source is UrlWebViewSource lUrl ? lUrl.Url : lWeb.Source is HtmlWebViewSource lHtml ? "page " + lHtml.BaseUrl : "");
 				case ActivityIndicator _:
@@ -638,7 +657,8 @@ namespace DraroZo.AndroidHost
 		}
 
 		// What the app drew on the map itself: circles, areas, lines and markers that are no pin's.
-		static string Overlays(Map map)
+		// Circles are named MAP.circle.INDEX and areas MAP.area.INDEX.
+		static string Overlays(Map map, string name)
 		{
 			Android.Gms.Maps.GoogleMap lNative = NativeMap(map);
 			if (lNative == null)
@@ -646,13 +666,14 @@ namespace DraroZo.AndroidHost
 				return "";
 			}
 			var lText = new StringBuilder();
-			foreach (var lCircle in lNative.Circles)
+			for (int i = 0; i < lNative.Circles.Count; i++)
 			{
-				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  circle {0:0.#####},{1:0.#####} {2:0}m", lCircle.Center.Latitude, lCircle.Center.Longitude, lCircle.Radius));
+				var lCircle = lNative.Circles[i];
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  {3}circle {0:0.#####},{1:0.#####} {2:0}m", lCircle.Center.Latitude, lCircle.Center.Longitude, lCircle.Radius, name == null ? "" : name + ".circle." + i + ": "));
 			}
-			foreach (var lArea in lNative.Polygons)
+			for (int i = 0; i < lNative.Polygons.Count; i++)
 			{
-				lText.Append("\n  area " + string.Join(" ", lArea.Points.Select(p => string.Format(CultureInfo.InvariantCulture, "{0:0.#####},{1:0.#####}", p.Latitude, p.Longitude))));
+				lText.Append("\n  " + (name == null ? "" : name + ".area." + i + ": ") + "area " + string.Join(" ", lNative.Polygons[i].Points.Select(p => string.Format(CultureInfo.InvariantCulture, "{0:0.#####},{1:0.#####}", p.Latitude, p.Longitude))));
 			}
 			foreach (var lLine in lNative.Polylines)
 			{

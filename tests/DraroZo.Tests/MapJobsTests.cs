@@ -112,6 +112,18 @@ namespace DraroZo.Tests
 		}
 
 		[Fact]
+		public void TappingAZoneOnTheHomeMapShowsItsName()
+		{
+			Phone lPhone = LogIn();
+			lPhone.Do("select lvwDevices 1");
+			lPhone.Do("tap imgFence");
+
+			Assert.Contains("alert \"\": School zone [OK]", lPhone.Do("tap MainMap.circle.1"));
+			lPhone.Do("answer OK");
+			Assert.Contains("alert \"\": Testbury Park [OK]", lPhone.Do("tap MainMap.area.0"));
+		}
+
+		[Fact]
 		public void AZoneMadeOnZonesIsShownOnTheHomeMap()
 		{
 			try

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Text.Json;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
 using Xunit;
@@ -10,8 +13,22 @@ namespace DraroZo.Tests
 	/// The ZONES page (EditFencesPage): its map page (FencesMap.html) runs in the WebView
 	/// renderer's Jint, against the server stand-in's fences.
 	/// </summary>
-	public class ZonesTests
+	public class ZonesTests : IDisposable
 	{
+		// The server's zones as each test finds them; it leaves them so for the tests after it.
+		readonly string mFences;
+
+		public ZonesTests()
+		{
+			TrackingServer.Start();
+			mFences = JsonSerializer.Serialize(TrackingServer.Data.Fences, ServerData.Options);
+		}
+
+		public void Dispose()
+		{
+			TrackingServer.Data.Fences = JsonSerializer.Deserialize<List<Server.Fence>>(mFences, ServerData.Options);
+		}
+
 		// Logged in with the data file's account, on ZONES once its map answers PageReady (the page
 		// polls it every half second).
 		private static Phone Zones()
