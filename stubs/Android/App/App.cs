@@ -199,32 +199,19 @@ namespace Android.App
 		UpdateCurrent = 0x08000000,
 	}
 
+	// The intent a notification starts when it is tapped.
 	public class PendingIntent : Java.Lang.Object
 	{
-		static readonly Dictionary<int, PendingIntent> sActivities = new Dictionary<int, PendingIntent>();
-
 		PendingIntent(Intent intent)
 		{
 			Intent = intent;
 		}
 
-		public Intent Intent { get; private set; }
+		public Intent Intent { get; }
 
-		// One pending intent per request code; UpdateCurrent puts the new intent in the kept one.
 		public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, PendingIntentFlags flags)
 		{
-			lock (sActivities)
-			{
-				if (!sActivities.TryGetValue(requestCode, out PendingIntent pending))
-				{
-					sActivities[requestCode] = pending = new PendingIntent(intent);
-				}
-				else if ((flags & PendingIntentFlags.UpdateCurrent) != 0)
-				{
-					pending.Intent = intent;
-				}
-				return pending;
-			}
+			return new PendingIntent(intent);
 		}
 	}
 

@@ -116,10 +116,13 @@ namespace Android.Gms.Maps
 
 		internal void Remove(Java.Lang.Object item)
 		{
-			mMarkers.Remove(item as Marker);
-			mCircles.Remove(item as Circle);
-			mPolygons.Remove(item as Polygon);
-			mPolylines.Remove(item as Polyline);
+			switch (item)
+			{
+				case Marker marker: mMarkers.Remove(marker); break;
+				case Circle circle: mCircles.Remove(circle); break;
+				case Polygon polygon: mPolygons.Remove(polygon); break;
+				case Polyline polyline: mPolylines.Remove(polyline); break;
+			}
 		}
 
 		// A tap on a marker: its click listeners run; unless one handles the click (the default
