@@ -21,6 +21,13 @@ namespace DraroZo.Tests
 			return TrackingServer.Data.Devices.Single(d => d.Name == name);
 		}
 
+		// Where the server has the tracker at this hour, written as the map and the street-view link write it.
+		static string Served(string name)
+		{
+			Position lAt = TrackingServer.Latest(Tracker(name));
+			return lAt.Lat.ToString(CultureInfo.InvariantCulture) + "," + lAt.Lon.ToString(CultureInfo.InvariantCulture);
+		}
+
 		[Fact]
 		public void SearchKeepsTheMatchingDevicesAndClearingShowsAllAgain()
 		{
@@ -39,12 +46,12 @@ namespace DraroZo.Tests
 			Phone lPhone = LogIn();
 
 			string lScreen = lPhone.Do("select lvwDevices 0");
-			Assert.Contains("MainMap: map Street at 52.0406,-0.7594", lScreen);
+			Assert.Contains("MainMap: map Street at " + Served("Blue Van"), lScreen);
 			Assert.Contains("MainMap.0: pin \"Blue Van\"", lScreen);
 			Assert.DoesNotContain("Subscription ends", lScreen);
 
 			lScreen = lPhone.Do("pick cmbDevice 3");
-			Assert.Contains("1 pins\n      MainMap.0: pin \"Red Car\" 52.032,-0.771", lScreen);
+			Assert.Contains("1 pins\n      MainMap.0: pin \"Red Car\" " + Served("Red Car"), lScreen);
 			Assert.Contains("\"Subscription ends 30/06/2027\"", lScreen);
 			Assert.Equal("Red Car", App.Api.SelectedDevice.Name);
 
@@ -104,7 +111,7 @@ namespace DraroZo.Tests
 			Assert.Contains("MainMap: map Hybrid", lPhone.Do("tap imgMapType"));
 			Assert.Contains("m, traffic, 1 pins", lPhone.Do("tap imgTraffic"));
 			Assert.Contains("marker \"Depot\" 52.0406,-0.7594", lPhone.Do("tap imgFence"));
-			Assert.Contains("browser: http://maps.google.com/maps?q=&layer=c&cbll=52.0376,-0.7628&cbp=12,0,0,0,0", lPhone.Do("tap imgStreet"));
+			Assert.Contains("browser: http://maps.google.com/maps?q=&layer=c&cbll=" + Served("Dog Tag") + "&cbp=12,0,0,0,0", lPhone.Do("tap imgStreet"));
 
 			string lScreen = lPhone.Do("tap imgFence");
 			Assert.DoesNotContain("marker \"Depot\"", lScreen);
@@ -161,9 +168,10 @@ namespace DraroZo.Tests
 			lPhone.Do("select lvwDevices 0");
 
 			Assert.Contains("map Street at 52.05,-0.7 within 805m", lPhone.Do("tap imgFollow"));
-			Assert.Contains("map Street at 52.0453,-0.7297 within 2520m", lPhone.Do("tap imgFollow"));
+			Position lVan = TrackingServer.Latest(Tracker("Blue Van"));
+			Assert.Contains(string.Format(CultureInfo.InvariantCulture, "map Street at {0:0.#####},{1:0.#####}", (52.05 + lVan.Lat) / 2, (-0.70 + lVan.Lon) / 2), lPhone.Do("tap imgFollow"));
 			lPhone.Do("tap imgFollow");
-			Assert.Contains("map Street at 52.0406,-0.7594", lPhone.Do("tap imgFollow"));
+			Assert.Contains("map Street at " + Served("Blue Van"), lPhone.Do("tap imgFollow"));
 		}
 
 		[Fact]
@@ -203,10 +211,9 @@ namespace DraroZo.Tests
 			{
 				Phone lPhone = LogIn();
 				lPhone.Do("select lvwDevices 0");
-				DateTime lNow = DateTime.Now.AddSeconds(-1);
-				lVan.Positions = new List<Position>(lPositions)
+				lVan.Positions = new List<Position>
 				{
-					new Position { Day = (lNow.Date - DateTime.Today).Days, Time = lNow.ToString("HH:mm:ss", CultureInfo.InvariantCulture), Lat = 52.045, Lon = -0.752, Speed = 30, Heading = 45, BatteryLevel = 88, GPSAccuracy = 5, msgtype = 99, Location = "Mill Lane, Testbury" }
+					new Position { Day = -1, Time = "00:00:00", Lat = 52.045, Lon = -0.752, Speed = 30, Heading = 45, BatteryLevel = 88, GPSAccuracy = 5, msgtype = 99, Location = "Mill Lane, Testbury" }
 				};
 
 				string lScreen = lPhone.Do("wait 6");
