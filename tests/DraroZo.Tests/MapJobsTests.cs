@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using System.Text.Json;
 using DraroZo.Server;
 using Phone = DraroZo.AndroidHost.Phone;
 using Xunit;
@@ -77,29 +76,20 @@ namespace DraroZo.Tests
 		public void ArmingAndDisarmingReachTheServerButAnAutoArmedDeviceIsLeftAlone()
 		{
 			TrackedDevice lTag = Tracker("Dog Tag");
-			Dictionary<string, JsonElement> lExtra = lTag.Extra;
-			lTag.Extra = new Dictionary<string, JsonElement>(lExtra) { ["AutoArmActive"] = JsonSerializer.SerializeToElement(true) };
-			try
-			{
-				Phone lPhone = LogIn();
-				lPhone.Do("select lvwDevices 0");
+			Phone lPhone = LogIn();
+			lPhone.Do("select lvwDevices 0");
 
-				Assert.Contains("alert \"\": Arm the motion alarm of this device? [Yes / No]", lPhone.Do("tap imgArm"));
-				lPhone.Do("answer Yes");
-				Assert.True(Tracker("Blue Van").MotionAlarmEnabled);
-				Assert.Contains("alert \"\": Disarm the motion alarm of this device? [Yes / No]", lPhone.Do("tap imgArm"));
-				lPhone.Do("answer Yes");
-				Assert.False(Tracker("Blue Van").MotionAlarmEnabled);
+			Assert.Contains("alert \"\": Arm the motion alarm of this device? [Yes / No]", lPhone.Do("tap imgArm"));
+			lPhone.Do("answer Yes");
+			Assert.True(Tracker("Blue Van").MotionAlarmEnabled);
+			Assert.Contains("alert \"\": Disarm the motion alarm of this device? [Yes / No]", lPhone.Do("tap imgArm"));
+			lPhone.Do("answer Yes");
+			Assert.False(Tracker("Blue Van").MotionAlarmEnabled);
 
-				lPhone.Do("pick cmbDevice 2");
-				Assert.Contains("alert \"\": This device arms itself automatically, so it cannot be armed or disarmed by hand [OK]", lPhone.Do("tap imgArm"));
-				lPhone.Do("answer OK");
-				Assert.False(lTag.MotionAlarmEnabled);
-			}
-			finally
-			{
-				lTag.Extra = lExtra;
-			}
+			lPhone.Do("pick cmbDevice 2");
+			Assert.Contains("alert \"\": This device arms itself automatically, so it cannot be armed or disarmed by hand [OK]", lPhone.Do("tap imgArm"));
+			lPhone.Do("answer OK");
+			Assert.False(lTag.MotionAlarmEnabled);
 		}
 
 		[Fact]

@@ -80,6 +80,8 @@ namespace DraroZo.Tests
 
 			lScreen = lPhone.Do("pick cmbChannels 1");
 			Assert.Contains("webCamera: web http://localhost:5080/tracking/LiveView?AssetID=101&Channel=1", lScreen);
+			Assert.Contains("LiveView?AssetID=101&Channel=0", lPhone.Do("pick cmbChannels 0"));
+			Assert.Contains("LiveView?AssetID=101&Channel=1", lPhone.Do("pick cmbChannels 1"));
 
 			lPhone.Do("back");
 			Assert.IsType<HomePageDetail>(lPhone.CurrentPage);
