@@ -177,6 +177,7 @@ namespace DraroZo.Droid
 					mMap.EditingFence -= MMap_EditingFence;
 					mMap.ShapeChanged -= MMap_ShapeChanged;
 					mMap.MapCleared -= MMap_MapCleared;
+					mMap.Pins.CollectionChanged -= Pins_CollectionChanged;
 				}
 				if (e.NewElement != null)
 				{
@@ -186,6 +187,7 @@ namespace DraroZo.Droid
 					mMap.RouteUpdated += MMap_RouteUpdated;
 					mMap.FencesUpdated += MMap_FencesUpdated;
 					mMap.MapCleared += MMap_MapCleared;
+					mMap.Pins.CollectionChanged += Pins_CollectionChanged;
 					mMap.FenceRadiusChanged += MMap_FenceRadiusChanged;
 					mMap.EditingFence += MMap_EditingFence;
 					mMap.ShapeChanged += MMap_ShapeChanged;
@@ -331,6 +333,16 @@ namespace DraroZo.Droid
 				circle.Value.Remove();
 			}
 			mAccuracies.Clear();
+		}
+
+		// A removed marker's accuracy circle goes with it.
+		private void Pins_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
+		{
+			foreach (CMMarker lMarker in e.OldItems?.OfType<CMMarker>() ?? Enumerable.Empty<CMMarker>())
+			{
+				mAccuracies.FindAll(x => x.Key == lMarker.dbID).ForEach(x => x.Value.Remove());
+				mAccuracies.RemoveAll(x => x.Key == lMarker.dbID);
+			}
 		}
 
 		private void MMap_FencesUpdated(List<Fence> Fences)

@@ -8,10 +8,16 @@ using Xamarin.Forms;
 namespace DraroZo.Droid
 {
     /// <summary>
-    /// The phone's position: the GPS provider's last known fix, or null when it has none.
+    /// The phone's position: the GPS provider's last known fix, or null when it has none; as a
+    /// listener, each new fix becomes the app's current location.
     /// </summary>
-    public class LocationDroid : ILocation
+    public class LocationDroid : Java.Lang.Object, ILocation, ILocationListener
     {
+        public void OnLocationChanged(Android.Locations.Location location)
+        {
+            App.Instance.CurrentLocation = new Coordinates { Latitude = location.Latitude, Longitude = location.Longitude };
+        }
+
         public Task<Coordinates> MyLocation()
         {
             Coordinates lResult = null;

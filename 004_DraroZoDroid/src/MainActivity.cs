@@ -1,5 +1,6 @@
 using Android.App;
 using Android.Content.PM;
+using Android.Locations;
 using Android.OS;
 using Xamarin.Forms.Platform.Android;
 
@@ -23,6 +24,7 @@ namespace DraroZo.Droid
             ApiAccess.ResourceSource = "PriraLia.Resources.Content.";
             ApiAccess.LocationAllowed = true;
             LoadApplication(new App());
+            ((LocationManager)GetSystemService(LocationService)).RequestLocationUpdates(LocationManager.GpsProvider, 0, 0, new LocationDroid());
             App.Api.BleAdvertising = new BleBeacon();
         }
     }

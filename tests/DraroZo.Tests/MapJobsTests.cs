@@ -51,6 +51,8 @@ namespace DraroZo.Tests
 
 			lScreen = lPhone.Do("pick cmbDevice 3");
 			Assert.Contains("1 pins\n      MainMap.0: pin \"Red Car\" " + Served("Red Car"), lScreen);
+			Assert.Contains("MainMap.circle.0: circle " + Served("Red Car"), lScreen);
+			Assert.DoesNotContain("MainMap.circle.1", lScreen);
 			Assert.Contains("\"Subscription ends 30/06/2027\"", lScreen);
 			Assert.Equal("Red Car", App.Api.SelectedDevice.Name);
 
@@ -158,8 +160,9 @@ namespace DraroZo.Tests
 			lPhone.Do("select lvwDevices 0");
 
 			Assert.Contains("map Street at 52.05,-0.7 within 805m", lPhone.Do("tap imgFollow"));
+			Assert.Contains("map Street at 52.06,-0.72 within 805m", lPhone.Do("gps 52.06 -0.72"));
 			Position lVan = TrackingServer.Latest(Tracker("Blue Van"));
-			Assert.Contains(string.Format(CultureInfo.InvariantCulture, "map Street at {0:0.#####},{1:0.#####}", (52.05 + lVan.Lat) / 2, (-0.70 + lVan.Lon) / 2), lPhone.Do("tap imgFollow"));
+			Assert.Contains(string.Format(CultureInfo.InvariantCulture, "map Street at {0:0.#####},{1:0.#####}", (52.06 + lVan.Lat) / 2, (-0.72 + lVan.Lon) / 2), lPhone.Do("tap imgFollow"));
 			lPhone.Do("tap imgFollow");
 			Assert.Contains("map Street at " + Served("Blue Van"), lPhone.Do("tap imgFollow"));
 		}

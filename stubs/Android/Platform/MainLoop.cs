@@ -35,6 +35,9 @@ namespace Xamarin.Forms.Platform.Android
 
 		public bool IsMainThread => Thread.CurrentThread == mThread;
 
+		/// <summary>Which start of the app's process is running: each Reset begins the next.</summary>
+		public int Generation => mGeneration;
+
 		public override void Post(SendOrPostCallback d, object state)
 		{
 			Enqueue(() => d(state));
