@@ -123,6 +123,9 @@ namespace DraroZo.AndroidHost
 						string[] lPosition = lRest.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 						Android.Locations.LocationManager.GeoFix(double.Parse(lPosition[0], CultureInfo.InvariantCulture), double.Parse(lPosition[1], CultureInfo.InvariantCulture));
 						break;
+					case "relaunch":
+						Relaunch();
+						break;
 					case "show":
 						break;
 					case "quit":
@@ -237,7 +240,16 @@ namespace DraroZo.AndroidHost
 					break;
 				case "pick":
 					Picker lPicker = Find<Picker>(lName);
-					lPicker.SelectedIndex = Index(lArgument, lPicker.Items.Count);
+					// Where a native control draws the picker, a person taps it and chooses in the list it opens.
+					if (Xamarin.Forms.Platform.Android.Platform.GetRenderer(lPicker) is PickerRenderer lNative && lNative.Control.PerformClick())
+					{
+						Android.App.AlertDialog lList = Android.App.AlertDialog.Showing.LastOrDefault(d => d.Items != null) ?? throw new ArgumentException(lName + " opened no list");
+						lList.ClickItem(Index(lArgument, lList.Items.Length));
+					}
+					else
+					{
+						lPicker.SelectedIndex = Index(lArgument, lPicker.Items.Count);
+					}
 					break;
 				case "date":
 					Find<DatePicker>(lName).Date = DateTime.ParseExact(lArgument, "yyyy-MM-dd", CultureInfo.InvariantCulture);
@@ -264,7 +276,7 @@ namespace DraroZo.AndroidHost
 					}
 					break;
 				default:
-					mNote = "? commands: type NAME TEXT, tap NAME, toggle NAME, pick NAME INDEX, date NAME yyyy-MM-dd, select NAME INDEX, menu INDEX, back, answer TEXT, gps LAT LON, wait SECONDS, show, quit";
+					mNote = "? commands: type NAME TEXT, tap NAME, toggle NAME, pick NAME INDEX, date NAME yyyy-MM-dd, select NAME INDEX, menu INDEX, back, answer TEXT, gps LAT LON, wait SECONDS, relaunch, show, quit";
 					break;
 			}
 		}
@@ -325,29 +337,31 @@ namespace DraroZo.AndroidHost
 			Tap(Find<Element>(name));
 		}
 
-		// MAP.INDEX taps that pin's marker; MAP.INDEX.window taps its open info window; MAP.circle.INDEX
-		// and MAP.area.INDEX tap the map inside that circle or area.
+		// MAP.INDEX taps that pin's marker and MAP.marker.INDEX a marker the app drew itself; a further
+		// .window taps its open info window; MAP.circle.INDEX and MAP.area.INDEX tap the map inside
+		// that circle or area.
 		static void TapMap(Map map, string[] parts)
 		{
-			Android.Gms.Maps.GoogleMap lShapes = NativeMap(map);
-			if (lShapes != null && parts.Length == 3 && parts[1] == "circle")
-			{
-				lShapes.TapMap(lShapes.Circles[Index(parts[2], lShapes.Circles.Count)].Center);
-				return;
-			}
-			if (lShapes != null && parts.Length == 3 && parts[1] == "area")
-			{
-				var lPoints = lShapes.Polygons[Index(parts[2], lShapes.Polygons.Count)].Points;
-				lShapes.TapMap(new Android.Gms.Maps.Model.LatLng(lPoints.Average(p => p.Latitude), lPoints.Average(p => p.Longitude)));
-				return;
-			}
-			var lMarker = map.Pins[Index(parts[1], map.Pins.Count)].MarkerId as Android.Gms.Maps.Model.Marker;
 			Android.Gms.Maps.GoogleMap lNative = NativeMap(map);
-			if (lNative == null || lMarker == null || parts.Length > 3 || parts.Length == 3 && (parts[2] != "window" || !lMarker.IsInfoWindowShown))
+			if (lNative != null && parts.Length == 3 && parts[1] == "circle")
+			{
+				lNative.TapMap(lNative.Circles[Index(parts[2], lNative.Circles.Count)].Center);
+				return;
+			}
+			if (lNative != null && parts.Length == 3 && parts[1] == "area")
+			{
+				var lPoints = lNative.Polygons[Index(parts[2], lNative.Polygons.Count)].Points;
+				lNative.TapMap(new Android.Gms.Maps.Model.LatLng(lPoints.Average(p => p.Latitude), lPoints.Average(p => p.Longitude)));
+				return;
+			}
+			var lDrawn = lNative != null && parts.Length > 2 && parts[1] == "marker" ? Drawn(map, lNative).ToList() : null;
+			var lMarker = lDrawn != null ? lDrawn[Index(parts[2], lDrawn.Count)] : map.Pins[Index(parts[1], map.Pins.Count)].MarkerId as Android.Gms.Maps.Model.Marker;
+			string[] lWindow = parts.Skip(lDrawn != null ? 3 : 2).ToArray();
+			if (lNative == null || lMarker == null || lWindow.Length > 1 || lWindow.Length == 1 && (lWindow[0] != "window" || !lMarker.IsInfoWindowShown))
 			{
 				throw new ArgumentException("nothing named \"" + string.Join(".", parts) + "\" on the screen");
 			}
-			if (parts.Length == 3)
+			if (lWindow.Length == 1)
 			{
 				lNative.TapInfoWindow(lMarker);
 			}
@@ -360,6 +374,12 @@ namespace DraroZo.AndroidHost
 		static Android.Gms.Maps.GoogleMap NativeMap(Map map)
 		{
 			return (Xamarin.Forms.Platform.Android.Platform.GetRenderer(map) as ViewRenderer<Map, Android.Gms.Maps.MapView>)?.Control?.Map;
+		}
+
+		// The markers on the native map that are no pin's: the ones the app drew itself.
+		static IEnumerable<Android.Gms.Maps.Model.Marker> Drawn(Map map, Android.Gms.Maps.GoogleMap native)
+		{
+			return native.Markers.Where(m => map.Pins.All(p => p.MarkerId != m));
 		}
 
 		void Tap(Element element)
@@ -435,14 +455,14 @@ namespace DraroZo.AndroidHost
 		}
 
 		// The element on the screen with that name (x:Name or the page field holding it), or else
-		// with that text.
+		// with that text: of two with that text, the one drawn on top (the later in tree order).
 		T Find<T>(string name) where T : Element
 		{
 			List<Shown> lShown = Walk(mActivity.CurrentPage).ToList();
 			Shown lFound = lShown.FirstOrDefault(i => i.Name == name)
 				?? lShown.FirstOrDefault(i => string.Equals(i.Name, name, StringComparison.OrdinalIgnoreCase))
-				?? lShown.FirstOrDefault(i => i.Text == name && i.Element is T)
-				?? lShown.FirstOrDefault(i => string.Equals(i.Text, name, StringComparison.OrdinalIgnoreCase) && i.Element is T)
+				?? lShown.LastOrDefault(i => i.Text == name && i.Element is T)
+				?? lShown.LastOrDefault(i => string.Equals(i.Text, name, StringComparison.OrdinalIgnoreCase) && i.Element is T)
 				?? RowImage(lShown, name);
 			if (lFound == null)
 			{
@@ -657,7 +677,8 @@ namespace DraroZo.AndroidHost
 		}
 
 		// What the app drew on the map itself: circles, areas, lines and markers that are no pin's.
-		// Circles are named MAP.circle.INDEX and areas MAP.area.INDEX.
+		// Circles are named MAP.circle.INDEX, areas MAP.area.INDEX and markers MAP.marker.INDEX (an
+		// open info window MAP.marker.INDEX.window).
 		static string Overlays(Map map, string name)
 		{
 			Android.Gms.Maps.GoogleMap lNative = NativeMap(map);
@@ -679,9 +700,16 @@ namespace DraroZo.AndroidHost
 			{
 				lText.Append("\n  line " + lLine.Points.Count + " points");
 			}
-			foreach (var lMarker in lNative.Markers.Where(m => map.Pins.All(p => p.MarkerId != m)))
+			var lDrawn = Drawn(map, lNative).ToList();
+			for (int i = 0; i < lDrawn.Count; i++)
 			{
-				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  marker \"{0}\" {1:0.#####},{2:0.#####}", lMarker.Title, lMarker.Position.Latitude, lMarker.Position.Longitude));
+				var lMarker = lDrawn[i];
+				string lName = name == null ? "" : name + ".marker." + i;
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  {3}marker \"{0}\" {1:0.#####},{2:0.#####}", lMarker.Title, lMarker.Position.Latitude, lMarker.Position.Longitude, lName == "" ? "" : lName + ": "));
+				if (lMarker.IsInfoWindowShown)
+				{
+					lText.Append("\n    " + (lName == "" ? "" : lName + ".window: ") + "info window \"" + lMarker.Title + "\" \"" + lMarker.Snippet + "\"");
+				}
 			}
 			return lText.ToString();
 		}

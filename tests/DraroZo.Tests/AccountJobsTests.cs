@@ -26,16 +26,19 @@ namespace DraroZo.Tests
 		}
 
 		[Fact]
-		public void AutoLoginSkipsTheLoginPageOnTheNextLaunchAndSignOutReturnsToIt()
+		public void RememberMeKeepsTheAccountAutoLoginSkipsTheLoginPageOnTheNextLaunchAndSignOutReturnsToIt()
 		{
 			Phone lPhone = Phone.Start();
 			lPhone.Do("type txtAccount demo");
 			lPhone.Do("type txtPassword Track-2026");
 			lPhone.Do("toggle chkLogin");
-			lPhone.Do("toggle chkAutoLogin");
 			lPhone.Do("tap Login");
 
-			lPhone.Relaunch();
+			Assert.Contains("txtAccount: entry \"demo\"", lPhone.Do("relaunch"));
+			Assert.IsType<MainPage>(lPhone.CurrentPage);
+			lPhone.Do("toggle chkAutoLogin");
+			lPhone.Do("tap Login");
+			lPhone.Do("relaunch");
 
 			Assert.IsType<HomePageDetail>(lPhone.CurrentPage);
 			string lScreen = lPhone.Do("menu 8");
@@ -43,6 +46,20 @@ namespace DraroZo.Tests
 			Assert.Null(App.Api.CurrentLogin);
 			Assert.Contains("txtAccount: entry \"demo\"", lScreen);
 			Assert.Contains("txtPassword: entry \"**********\"", lScreen);
+		}
+
+		[Fact]
+		public void BackOnTheHomePageAsksToLogOutAndBackAgainCancelsTheQuestion()
+		{
+			Phone lPhone = LogIn();
+			Assert.Contains("alert \"\": Log out [Yes / No]", lPhone.Do("back"));
+
+			Assert.DoesNotContain("alert", lPhone.Do("back"));
+			Assert.IsType<HomePageDetail>(lPhone.CurrentPage);
+
+			lPhone.Do("back");
+			Assert.DoesNotContain("alert", lPhone.Do("answer Yes"));
+			Assert.IsType<MainPage>(lPhone.CurrentPage);
 		}
 
 		[Fact]
@@ -54,7 +71,7 @@ namespace DraroZo.Tests
 			lPhone.Do("type txtCustom http://127.0.0.1:9/api/");
 			lPhone.Do("tap OK");
 
-			lPhone.Relaunch();
+			lPhone.Do("relaunch");
 			lPhone.Do("type txtAccount demo");
 			lPhone.Do("type txtPassword Track-2026");
 			string lScreen = lPhone.Do("tap Login");

@@ -120,6 +120,8 @@ namespace DraroZo.Tests
 			Assert.Contains("alert \"\": School zone [OK]", lPhone.Do("tap MainMap.circle.1"));
 			lPhone.Do("answer OK");
 			Assert.Contains("alert \"\": Testbury Park [OK]", lPhone.Do("tap MainMap.area.0"));
+			lPhone.Do("answer OK");
+			Assert.Contains("alert \"\": Depot [OK]", lPhone.Do("tap MainMap.marker.0"));
 		}
 
 		[Fact]

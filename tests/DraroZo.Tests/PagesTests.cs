@@ -67,6 +67,7 @@ namespace DraroZo.Tests
 			CMMap lMap = (CMMap)lPhone.CurrentPage.FindByName("ReplayMap");
 			Assert.Same(App.Api.SelectedDevice.History, lMap.Waypoints);
 			Assert.InRange(lMap.VisibleRegion.Center.Latitude, lMap.Waypoints.Min(w => w.Lat), lMap.Waypoints.Max(w => w.Lat));
+			Assert.Contains("ReplayMap.marker.1.window: info window \"Mill Lane, Testbury\"", lPhone.Do("tap ReplayMap.marker.1"));
 		}
 
 		[Fact]

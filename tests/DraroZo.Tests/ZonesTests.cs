@@ -73,6 +73,19 @@ namespace DraroZo.Tests
 		}
 
 		[Fact]
+		public void ADeviceIsAddedToAZoneFromThePopUp()
+		{
+			Phone lPhone = Zones();
+			lPhone.Do("tap lvwFences.1.Editor");
+			lPhone.Do("tap Add Device");
+			lPhone.Do("select lvwAddDevice 1");
+
+			Assert.Contains("cmbDevices: picker \"Red Car\"\n      0 Blue Van\n      1 Dog Tag", lPhone.Do("tap Add Device"));
+			lPhone.Do("tap Save");
+			Assert.Contains("103", TrackingServer.Data.Fences.Single(f => f.DBID == 2).AppliesToDevices);
+		}
+
+		[Fact]
 		public void AZoneIsDeletedOnceConfirmed()
 		{
 			Phone lPhone = Zones();

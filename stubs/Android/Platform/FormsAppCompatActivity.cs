@@ -53,6 +53,16 @@ namespace Xamarin.Forms.Platform.Android
 
 		public override void OnBackPressed()
 		{
+			// Back closes the dialog on top with its cancel choice, as Android's dialogs do.
+			object lDialog = Dialogs.LastOrDefault();
+			if (lDialog != null)
+			{
+				Dialogs.Remove(lDialog);
+				(lDialog as AlertArguments)?.SetResult(false);
+				(lDialog as ActionSheetArguments)?.SetResult(null);
+				(lDialog as PromptArguments)?.SetResult(null);
+				return;
+			}
 			IReadOnlyList<Page> lModals = mApplication.MainPage.Navigation.ModalStack;
 			if (lModals.Count > 0)
 			{
