@@ -13,18 +13,33 @@ namespace DraroZo.Tests
 	/// The jobs of the device list and the home map (issue 11), run on the phone stand-in
 	/// against the server stand-in as a person runs them.
 	/// </summary>
-	public class MapJobsTests
+	public class MapJobsTests : IDisposable
 	{
+		// The trackers' positions in the data file, put back after each test.
+		readonly Dictionary<TrackedDevice, List<Position>> mPositions;
+
+		// Each test finds every tracker at its last position in the data file, whatever the hour.
+		public MapJobsTests()
+		{
+			TrackingServer.Start();
+			mPositions = TrackingServer.Data.Devices.ToDictionary(d => d, d => d.Positions);
+			foreach (TrackedDevice lDevice in mPositions.Keys)
+			{
+				lDevice.Positions = new List<Position> { lDevice.Positions.Last() };
+			}
+		}
+
+		public void Dispose()
+		{
+			foreach (var lDevice in mPositions)
+			{
+				lDevice.Key.Positions = lDevice.Value;
+			}
+		}
+
 		static TrackedDevice Tracker(string name)
 		{
 			return TrackingServer.Data.Devices.Single(d => d.Name == name);
-		}
-
-		// Where the server has the tracker at this hour, written as the map and the street-view link write it.
-		static string Served(string name)
-		{
-			Position lAt = TrackingServer.Latest(Tracker(name));
-			return lAt.Lat.ToString(CultureInfo.InvariantCulture) + "," + lAt.Lon.ToString(CultureInfo.InvariantCulture);
 		}
 
 		[Fact]
@@ -45,13 +60,13 @@ namespace DraroZo.Tests
 			Phone lPhone = LogIn();
 
 			string lScreen = lPhone.Do("select lvwDevices 0");
-			Assert.Contains("MainMap: map Street at " + Served("Blue Van"), lScreen);
+			Assert.Contains("MainMap: map Street at 52.0406,-0.7594", lScreen);
 			Assert.Contains("MainMap.0: pin \"Blue Van\"", lScreen);
 			Assert.DoesNotContain("Subscription ends", lScreen);
 
 			lScreen = lPhone.Do("pick cmbDevice 3");
-			Assert.Contains("1 pins\n      MainMap.0: pin \"Red Car\" " + Served("Red Car"), lScreen);
-			Assert.Contains("MainMap.circle.0: circle " + Served("Red Car"), lScreen);
+			Assert.Contains("1 pins\n      MainMap.0: pin \"Red Car\" 52.032,-0.771", lScreen);
+			Assert.Contains("MainMap.circle.0: circle 52.032,-0.771", lScreen);
 			Assert.DoesNotContain("MainMap.circle.1", lScreen);
 			Assert.Contains("\"Subscription ends 30/06/2027\"", lScreen);
 			Assert.Equal("Red Car", App.Api.SelectedDevice.Name);
@@ -103,7 +118,7 @@ namespace DraroZo.Tests
 			Assert.Contains("MainMap: map Hybrid", lPhone.Do("tap imgMapType"));
 			Assert.Contains("m, traffic, 1 pins", lPhone.Do("tap imgTraffic"));
 			Assert.Contains("marker \"Depot\" 52.0406,-0.7594", lPhone.Do("tap imgFence"));
-			Assert.Contains("browser: http://maps.google.com/maps?q=&layer=c&cbll=" + Served("Dog Tag") + "&cbp=12,0,0,0,0", lPhone.Do("tap imgStreet"));
+			Assert.Contains("browser: http://maps.google.com/maps?q=&layer=c&cbll=52.0376,-0.7628&cbp=12,0,0,0,0", lPhone.Do("tap imgStreet"));
 
 			string lScreen = lPhone.Do("tap imgFence");
 			Assert.DoesNotContain("marker \"Depot\"", lScreen);
@@ -163,10 +178,9 @@ namespace DraroZo.Tests
 
 			Assert.Contains("map Street at 52.05,-0.7 within 805m", lPhone.Do("tap imgFollow"));
 			Assert.Contains("map Street at 52.06,-0.72 within 805m", lPhone.Do("gps 52.06 -0.72"));
-			Position lVan = TrackingServer.Latest(Tracker("Blue Van"));
-			Assert.Contains(string.Format(CultureInfo.InvariantCulture, "map Street at {0:0.#####},{1:0.#####}", (52.06 + lVan.Lat) / 2, (-0.72 + lVan.Lon) / 2), lPhone.Do("tap imgFollow"));
+			Assert.Contains("map Street at 52.0503,-0.7397 within 2073m", lPhone.Do("tap imgFollow"));
 			lPhone.Do("tap imgFollow");
-			Assert.Contains("map Street at " + Served("Blue Van"), lPhone.Do("tap imgFollow"));
+			Assert.Contains("map Street at 52.0406,-0.7594", lPhone.Do("tap imgFollow"));
 		}
 
 		[Fact]
@@ -200,28 +214,19 @@ namespace DraroZo.Tests
 		[Fact]
 		public void TheRefreshMovesTheMarkerWithTheMapAndShowsTheOtherPhones()
 		{
-			TrackedDevice lVan = Tracker("Blue Van");
-			List<Position> lPositions = lVan.Positions;
-			try
+			Phone lPhone = LogIn();
+			lPhone.Do("select lvwDevices 0");
+			Tracker("Blue Van").Positions = new List<Position>
 			{
-				Phone lPhone = LogIn();
-				lPhone.Do("select lvwDevices 0");
-				lVan.Positions = new List<Position>
-				{
-					new Position { Day = -1, Time = "00:00:00", Lat = 52.045, Lon = -0.752, Speed = 30, Heading = 45, BatteryLevel = 88, GPSAccuracy = 5, msgtype = 99, Location = "Mill Lane, Testbury" }
-				};
+				new Position { Day = -1, Time = "00:00:00", Lat = 52.045, Lon = -0.752, Speed = 30, Heading = 45, BatteryLevel = 88, GPSAccuracy = 5, msgtype = 99, Location = "Mill Lane, Testbury" }
+			};
 
-				string lScreen = lPhone.Do("wait 6");
+			string lScreen = lPhone.Do("wait 6");
 
-				Assert.Contains("map Street at 52.045,-0.752", lScreen);
-				Assert.Contains("MainMap.0: pin \"Blue Van\" 52.045,-0.752", lScreen);
-				Assert.Contains("pin \"Second phone\" 52.042,-0.755", lScreen);
-				Assert.Empty(App.Api.ErrorLog);
-			}
-			finally
-			{
-				lVan.Positions = lPositions;
-			}
+			Assert.Contains("map Street at 52.045,-0.752", lScreen);
+			Assert.Contains("MainMap.0: pin \"Blue Van\" 52.045,-0.752", lScreen);
+			Assert.Contains("pin \"Second phone\" 52.042,-0.755", lScreen);
+			Assert.Empty(App.Api.ErrorLog);
 		}
 	}
 }
