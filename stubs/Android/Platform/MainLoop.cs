@@ -1,9 +1,11 @@
 // Stands in for Android's main thread and its Looper: one thread runs the posted work one item at
 // a time, with this as its SynchronizationContext, so Forms' BeginInvokeOnMainThread, StartTimer
-// and the pages' async continuations all run here; after each burst of work the idle handler runs
-// (as a Looper's IdleHandler). The host waits on it until it is idle.
+// and the pages' async continuations all run here; timers are delayed messages that the loop's own
+// thread delivers when due (as a Handler's postDelayed), and after each burst of work the idle
+// handler runs (as a Looper's IdleHandler). The host waits on it until it is idle.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 
 namespace Xamarin.Forms.Platform.Android
@@ -13,7 +15,8 @@ namespace Xamarin.Forms.Platform.Android
 		public static readonly MainLoop Main = new MainLoop();
 
 		readonly Queue<Action> mQueue = new Queue<Action>();
-		readonly HashSet<Timer> mTimers = new HashSet<Timer>();
+		// Delayed work, by the time it is due.
+		readonly List<KeyValuePair<DateTime, Action>> mDelayed = new List<KeyValuePair<DateTime, Action>>();
 		readonly Thread mThread;
 		bool mBusy;
 		bool mIdlePending;
@@ -121,35 +124,24 @@ namespace Xamarin.Forms.Platform.Android
 		public void StartTimer(TimeSpan interval, Func<bool> callback)
 		{
 			int lGeneration = mGeneration;
-			Timer lTimer = null;
-			lTimer = new Timer(_ => Enqueue(() =>
+			Action lTick = null;
+			lTick = () =>
 			{
-				bool lAgain = false;
-				try
+				if (lGeneration == mGeneration && callback())
 				{
-					lAgain = lGeneration == mGeneration && callback();
+					EnqueueAt(DateTime.UtcNow + interval, lTick);
 				}
-				finally
-				{
-					if (lAgain)
-					{
-						lTimer.Change(interval, Timeout.InfiniteTimeSpan);
-					}
-					else
-					{
-						lock (mTimers)
-						{
-							mTimers.Remove(lTimer);
-						}
-						lTimer.Dispose();
-					}
-				}
-			}));
-			lock (mTimers)
+			};
+			EnqueueAt(DateTime.UtcNow + interval, lTick);
+		}
+
+		void EnqueueAt(DateTime due, Action action)
+		{
+			lock (mQueue)
 			{
-				mTimers.Add(lTimer);
+				mDelayed.Add(new KeyValuePair<DateTime, Action>(due, action));
+				Monitor.PulseAll(mQueue);
 			}
-			lTimer.Change(interval, Timeout.InfiniteTimeSpan);
 		}
 
 		/// <summary>
@@ -164,14 +156,7 @@ namespace Xamarin.Forms.Platform.Android
 				lock (mQueue)
 				{
 					mQueue.Clear();
-				}
-				lock (mTimers)
-				{
-					foreach (var lTimer in mTimers)
-					{
-						lTimer.Dispose();
-					}
-					mTimers.Clear();
+					mDelayed.Clear();
 				}
 				Interlocked.Exchange(ref mOperations, 0);
 			});
@@ -210,7 +195,15 @@ namespace Xamarin.Forms.Platform.Android
 				{
 					while (mQueue.Count == 0 && !mIdlePending)
 					{
-						Monitor.Wait(mQueue);
+						// Delayed work that is due joins the queue; otherwise the thread sleeps until
+						// the next is due or work is posted.
+						DateTime lNow = DateTime.UtcNow;
+						mDelayed.Where(d => d.Key <= lNow).OrderBy(d => d.Key).ToList().ForEach(d => mQueue.Enqueue(d.Value));
+						mDelayed.RemoveAll(d => d.Key <= lNow);
+						if (mQueue.Count == 0)
+						{
+							Monitor.Wait(mQueue, mDelayed.Count == 0 ? Timeout.InfiniteTimeSpan : mDelayed.Min(d => d.Key) - lNow);
+						}
 					}
 					if (mQueue.Count > 0)
 					{
