@@ -668,9 +668,9 @@ namespace DraroZo.AndroidHost
 				Pin lPin = map.Pins[i];
 				string lLabel = lPin.Label ?? lPin.GetType().GetProperty("Title")?.GetValue(lPin) as string;
 				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  {3}pin \"{0}\" {1:0.#####},{2:0.#####}", lLabel, lPin.Position.Latitude, lPin.Position.Longitude, name == null ? "" : name + "." + i + ": "));
-				if (lPin.MarkerId is Android.Gms.Maps.Model.Marker lMarker && lMarker.IsInfoWindowShown)
+				if (lPin.MarkerId is Android.Gms.Maps.Model.Marker lMarker)
 				{
-					lText.Append("\n    " + (name == null ? "" : name + "." + i + ".window: ") + "info window \"" + lMarker.Title + "\" \"" + lMarker.Snippet + "\"");
+					lText.Append(InfoWindow(lMarker, name == null ? null : name + "." + i));
 				}
 			}
 			return lText.ToString();
@@ -704,14 +704,17 @@ namespace DraroZo.AndroidHost
 			for (int i = 0; i < lDrawn.Count; i++)
 			{
 				var lMarker = lDrawn[i];
-				string lName = name == null ? "" : name + ".marker." + i;
-				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  {3}marker \"{0}\" {1:0.#####},{2:0.#####}", lMarker.Title, lMarker.Position.Latitude, lMarker.Position.Longitude, lName == "" ? "" : lName + ": "));
-				if (lMarker.IsInfoWindowShown)
-				{
-					lText.Append("\n    " + (lName == "" ? "" : lName + ".window: ") + "info window \"" + lMarker.Title + "\" \"" + lMarker.Snippet + "\"");
-				}
+				string lName = name == null ? null : name + ".marker." + i;
+				lText.Append(string.Format(CultureInfo.InvariantCulture, "\n  {3}marker \"{0}\" {1:0.#####},{2:0.#####}", lMarker.Title, lMarker.Position.Latitude, lMarker.Position.Longitude, lName == null ? "" : lName + ": "));
+				lText.Append(InfoWindow(lMarker, lName));
 			}
 			return lText.ToString();
+		}
+
+		// The marker's info window while it is open, named NAME.window.
+		static string InfoWindow(Android.Gms.Maps.Model.Marker marker, string name)
+		{
+			return marker.IsInfoWindowShown ? "\n    " + (name == null ? "" : name + ".window: ") + "info window \"" + marker.Title + "\" \"" + marker.Snippet + "\"" : "";
 		}
 
 		// The screen: the page's type and title, its menu, each visible element, then the dialogs
