@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
@@ -40,7 +41,7 @@ namespace DraroZo
                 PlayerToken = OneSignal.Default.PushSubscriptionState.pushToken;
             }
 
-            if (!string.IsNullOrEmpty(OneSignal.Default.PushSubscriptionState.userId))
+            if (OneSignal.Default.PushSubscriptionState != null && !string.IsNullOrEmpty(OneSignal.Default.PushSubscriptionState.userId))
             {
                 PlayerUserID = OneSignal.Default.PushSubscriptionState.userId;
             }
@@ -251,7 +252,7 @@ namespace DraroZo
                 ClearError();
                 mLogin = null;
 
-                var message = "api/MobileApp/Login?AccountName=" + Username + "&AccountPassword=" + Password + "&Serial=" + SerialNo;
+                var message = "api/MobileApp/Login?AccountName=" + Uri.EscapeDataString(Username ?? "") + "&AccountPassword=" + Uri.EscapeDataString(Password ?? "") + "&Serial=" + SerialNo;
 
                 LogCall("api/MobileApp/Login?AccountName=" + Username + "&AccountPassword=***&Serial=" + SerialNo);
                 var lResponse = await lRequest.GetAsync(message);
@@ -291,7 +292,7 @@ namespace DraroZo
                     else
                     {
                         lCache.Account = null;
-                        lCache.Logins.RemoveAll(x => x.Username == Username);
+                        lCache.Logins?.RemoveAll(x => x.Username == Username);
                     }
 
                     lCache.ForgotPasswordUrl = mLogin.ForgotPasswordUrl;
@@ -470,8 +471,8 @@ namespace DraroZo
                 var message = "api/MobileApp/GetOtherUsers?AccountID=" + mLogin.AccountID.ToString() +
                     "&SessionID=" + mLogin.SessionID +
                     "&Serial=" + SerialNo +
-                    "&Lat=" + lLat.ToString() +
-                    "&Lon=" + lLon.ToString();
+                    "&Lat=" + lLat.ToString(CultureInfo.InvariantCulture) +
+                    "&Lon=" + lLon.ToString(CultureInfo.InvariantCulture);
 
                 LogCall(message, LogType: LogItemTypeEnum.UserLocations);
                 lResponse = await lRequest.GetAsync(message);
@@ -654,8 +655,8 @@ namespace DraroZo
 
                 var message = "api/MobileApp/ChangePassword?AccountID=" + mLogin.AccountID.ToString() +
                     "&SessionID=" + mLogin.SessionID +
-                    "&OldPassword=" + Old +
-                    "&NewPassword=" + New;
+                    "&OldPassword=" + Uri.EscapeDataString(Old) +
+                    "&NewPassword=" + Uri.EscapeDataString(New);
 
                 LogCall("api/MobileApp/ChangePassword?AccountID=" + mLogin.AccountID.ToString() +
                     "&SessionID=" + mLogin.SessionID +
@@ -708,8 +709,8 @@ namespace DraroZo
                 {
                     var message = "api/MobileApp/GetRouteV2?SessionID=" + mLogin.SessionID +
                         "&AccountID=" + mLogin.AccountID.ToString() +
-                        "&Start=" + Start.Latitude.ToString() + "," + Start.Longitude.ToString() +
-                        "&Finish=" + End.Latitude.ToString() + "," + End.Longitude.ToString();
+                        "&Start=" + Start.Latitude.ToString(CultureInfo.InvariantCulture) + "," + Start.Longitude.ToString(CultureInfo.InvariantCulture) +
+                        "&Finish=" + End.Latitude.ToString(CultureInfo.InvariantCulture) + "," + End.Longitude.ToString(CultureInfo.InvariantCulture);
 
                     LogCall(message);
                     lResponse = await lRequest.GetAsync(message);
@@ -1030,19 +1031,19 @@ namespace DraroZo
 
                     var message = "api/MobileApp/GetDeviceData?SessionID=" + mLogin.SessionID +
                         "&AccountID=" + mLogin.AccountID.ToString() +
-                        "&Username=" + mLogin.Username +
-                        "&Password=" + mLogin.Password +
+                        "&Username=" + Uri.EscapeDataString(mLogin.Username ?? "") +
+                        "&Password=" + Uri.EscapeDataString(mLogin.Password ?? "") +
                         "&PullAll=False&Serial=" + SerialNo +
-                        "&Lat=" + lLat.ToString() +
-                        "&Lon=" + lLon.ToString() +
+                        "&Lat=" + lLat.ToString(CultureInfo.InvariantCulture) +
+                        "&Lon=" + lLon.ToString(CultureInfo.InvariantCulture) +
                         "&GetCommands=false";
                     LogCall("api/MobileApp/GetDeviceData?SessionID=" + mLogin.SessionID +
                         "&AccountID=" + mLogin.AccountID.ToString() +
                         "&Username=" + mLogin.Username +
                         "&Password=***" +
                         "&PullAll=False&Serial=" + SerialNo +
-                        "&Lat=" + lLat.ToString() +
-                        "&Lon=" + lLon.ToString() +
+                        "&Lat=" + lLat.ToString(CultureInfo.InvariantCulture) +
+                        "&Lon=" + lLon.ToString(CultureInfo.InvariantCulture) +
                         "&GetCommands=false", LogType: LogItemTypeEnum.Devices);
                     lResponse = await lRequest.GetAsync(message);
                 }
@@ -1071,6 +1072,7 @@ namespace DraroZo
             }
             catch (Exception e)
             {
+                lResult = null;
             }
 
             if (lResult == null)
@@ -1083,7 +1085,7 @@ namespace DraroZo
                 ClearError();
             }
 
-            return Devices != null;
+            return lResult != null;
         }
 
         public async Task<byte[]> GetImage(string ImageUrl)
@@ -1134,8 +1136,8 @@ namespace DraroZo
 
                     var message = "api/MobileApp/GetFences?SessionID=" + mLogin.SessionID +
                         "&AccountID=" + mLogin.AccountID.ToString() +
-                        "&Username=" + mLogin.Username +
-                        "&Password=" + mLogin.Password;
+                        "&Username=" + Uri.EscapeDataString(mLogin.Username ?? "") +
+                        "&Password=" + Uri.EscapeDataString(mLogin.Password ?? "");
 
                     LogCall("api/MobileApp/GetFences?SessionID=" + mLogin.SessionID +
                         "&AccountID=" + mLogin.AccountID.ToString() +
@@ -1282,7 +1284,7 @@ namespace DraroZo
             {
                 var message = "api/MobileApp/SearchAddress?AccountID=" + mLogin.AccountID.ToString() +
                     "&SessionID=" + mLogin.SessionID +
-                    "&Value=" + Address;
+                    "&Value=" + Uri.EscapeDataString(Address);
 
                 LogCall(message);
                 lResponse = await lRequest.GetAsync(message);
@@ -1412,7 +1414,7 @@ namespace DraroZo
             else
             {
                 ClearError();
-                PushSettings.Value = NewValue;
+                if (lResult) PushSettings.Value = NewValue;
             }
 
             return lResult;

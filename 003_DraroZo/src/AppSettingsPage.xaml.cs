@@ -65,9 +65,16 @@ namespace DraroZo
                 FloatModel item = (FloatModel)cmbTimeout.SelectedItem;
                 // Applies to API calls at once, then is persisted.
                 App.Api.ApiTimeout = item.ID;
-                mCache.Timeout = item.ID;
+                try
+                {
+                    mCache.Timeout = item.ID;
 
-                await App.Api.Storage.SaveToStorage(mCache);
+                    await App.Api.Storage.SaveToStorage(mCache);
+                }
+                catch (Exception ex)
+                {
+                    App.Api.ErrorHandler(ex.Message + " occurred while saving the timeout", LogItemTypeEnum.General);
+                }
             }
         }
 

@@ -223,6 +223,7 @@ namespace DraroZo
 				// The lambda reads mListImage each time it runs, so a later array replacement
 				// changes what the source yields. Each load gets a fresh stream.
 				mListImageSource = ImageSource.FromStream(() => new System.IO.MemoryStream(mListImage));
+				RaisePropertyChanged("ListImageSource");
 			}
         }
 
@@ -275,10 +276,12 @@ namespace DraroZo
         /// </summary>
         private async void LoadListImageFromUrl(string URL)
         {
-            mListImage = await App.Api.GetImage(URL);
-            if(mListImage != null)
+            byte[] lImage = await App.Api.GetImage(URL);
+            if(lImage != null)
             {
+                mListImage = lImage;
 				mListImageSource = ImageSource.FromStream(() => new System.IO.MemoryStream(mListImage));
+                RaisePropertyChanged("ListImageSource");
             }
             
         }
@@ -353,9 +356,10 @@ namespace DraroZo
         /// </summary>
         private async void LoadMapImageFromUrl(string URL)
         {
-            mMapImage = await App.Api.GetImage(URL);
-            if (mMapImage != null)
+            byte[] lImage = await App.Api.GetImage(URL);
+            if (lImage != null)
             {
+                mMapImage = lImage;
 				mMapImageSource = ImageSource.FromStream(() => new System.IO.MemoryStream(mMapImage));
                 if(IconChanged != null)
                 {
@@ -564,7 +568,7 @@ namespace DraroZo
             {
                 // The test for a lower-case "v" is case-sensitive. A voltage reading wins over
                 // both the charging state and the level bands.
-                if (BatteryLevelText.Contains("v"))
+                if (BatteryLevelText != null && BatteryLevelText.Contains("v"))
                 {
                     return "batteryvoltage.png";
                 }

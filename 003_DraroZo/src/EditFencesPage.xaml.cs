@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -117,7 +118,7 @@ namespace DraroZo
 					}
 					// The timer keeps polling every half second until the script reports ready or
 					// the page stops running. WaitForScript is async void, so several polls can be
-					// in flight at once, and each successful one runs the load steps.
+					// in flight at once; only the first that finds the page ready runs the load steps.
 					return mIsRunning && !mPageReady;
 				});
 
@@ -225,7 +226,7 @@ namespace DraroZo
 				// mPageReady false.
 				string lResult = await webMap.EvaluateJavaScriptAsync("PageReady()");
 				bool lValue;
-				if (bool.TryParse(lResult, out lValue) && lValue)
+				if (bool.TryParse(lResult, out lValue) && lValue && !mPageReady)
 				{
 					mPageReady = true;
 					if (mCenter != null)
@@ -310,6 +311,8 @@ namespace DraroZo
 			}
 			catch (Exception ex)
 			{
+				// A half-built fence would keep the new-fence button from starting another.
+				mNewFence = null;
 			}
 		}
 
@@ -411,7 +414,7 @@ namespace DraroZo
 							if (await App.Api.UpdateFence(lFence))
 							{
 								await Application.Current.MainPage.DisplayAlert("", "Fence successfully deleted", "OK");
-								RefreshFences();
+								await RefreshFences();
 							}
 							//Select the last item on the list
 							if (mFences.Count > 0)
@@ -446,14 +449,15 @@ namespace DraroZo
 						lFence = mNewFence;
 					}
 
+					bool lWasEditing = mIsEditing;
 					mIsEditing = value;
 					if (mIsEditing)
 					{
 						lvwFences.IsVisible = false;
 						grdFence.IsVisible = true;
-						mGridHeight = (int)MapGrid.RowDefinitions[2].Height.Value;
-						// The panel grows to a fixed 350 for the edit form. The previous height is
-						// saved just before, so cancelling restores it.
+						if (!lWasEditing) mGridHeight = (int)MapGrid.RowDefinitions[2].Height.Value;
+						// The panel grows to a fixed 350 for the edit form. The height before editing
+						// began is saved just before, so cancelling restores it.
 						MapGrid.RowDefinitions[2].Height = 350;
 						EditFence(lFence);
 					}
@@ -504,9 +508,9 @@ namespace DraroZo
 						lLocation = mEditFence.Path[0];
 					}
 
-					// Path[0] is read here even when the path is empty, and DBID.Value requires a
-					// stored id. Either failure is swallowed by the catch below.
-					await SetPosition(mEditFence.DBID.Value, mEditFence.Path[0].Latitude, mEditFence.Path[0].Longitude);
+					// An empty path gives the default location. DBID.Value requires a stored id; a
+					// failure there is swallowed by the catch below.
+					await SetPosition(mEditFence.DBID.Value, lLocation.Latitude, lLocation.Longitude);
 
 					txtName.Text = lFence.Name;
 					chkEnter.IsToggled = lFence.AlertOnEntry;
@@ -577,7 +581,7 @@ namespace DraroZo
 					if (await App.Api.UpdateFence(lFence))
 					{
 						await Application.Current.MainPage.DisplayAlert("", "Fence successfully deleted", "OK");
-						RefreshFences();
+						await RefreshFences();
 					}
 					//Select the last item on the list
 					if (mFences.Count > 0)
@@ -588,7 +592,7 @@ namespace DraroZo
 			}
 		}
 
-		private async void RefreshFences()
+		private async Task RefreshFences()
 		{
 			Fence lSelected = null;
 			int lFenceID = 0;
@@ -719,13 +723,13 @@ namespace DraroZo
 						{
 							if (lFence.Radius == 0)
 							{
-								// Numbers are formatted with the current culture. The script text
-								// is only a valid call when the decimal separator is '.'.
-								await webMap.EvaluateJavaScriptAsync(String.Format("NewMarker({0}, {1}, {2})", lFence.Path[0].Latitude, lFence.Path[0].Longitude, lFence.DBID));
+								// Numbers are written with '.' as the script reads them, whatever
+								// the phone's culture.
+								await webMap.EvaluateJavaScriptAsync(String.Format(CultureInfo.InvariantCulture, "NewMarker({0}, {1}, {2})", lFence.Path[0].Latitude, lFence.Path[0].Longitude, lFence.DBID));
 							}
 							else
 							{
-								await webMap.EvaluateJavaScriptAsync(String.Format("NewCircle({0}, {1}, {2}, {3})", lFence.Path[0].Latitude, lFence.Path[0].Longitude, lFence.RadiusMetres, lFence.DBID));
+								await webMap.EvaluateJavaScriptAsync(String.Format(CultureInfo.InvariantCulture, "NewCircle({0}, {1}, {2}, {3})", lFence.Path[0].Latitude, lFence.Path[0].Longitude, lFence.RadiusMetres, lFence.DBID));
 							}
 						}
 						else if (lFence.Path.Count > 1)
@@ -760,7 +764,7 @@ namespace DraroZo
 				if (!string.IsNullOrEmpty(lResult) && lResult.Contains(","))
 				{
 					string[] lArray = lResult.Split(",".ToCharArray());
-					lPoint = new Location { Latitude = Convert.ToDouble(lArray[0]), Longitude = Convert.ToDouble(lArray[1]) };
+					lPoint = new Location { Latitude = Convert.ToDouble(lArray[0], CultureInfo.InvariantCulture), Longitude = Convert.ToDouble(lArray[1], CultureInfo.InvariantCulture) };
 				}
 			}
 			catch (Exception ex)
@@ -776,7 +780,7 @@ namespace DraroZo
 			{
 				if (mPageReady)
 				{
-					await webMap.EvaluateJavaScriptAsync(String.Format("SelectFence({0}, {1}, {2})", ID, Latitude, Longitude));
+					await webMap.EvaluateJavaScriptAsync(String.Format(CultureInfo.InvariantCulture, "SelectFence({0}, {1}, {2})", ID, Latitude, Longitude));
 				}
 			}
 			catch (Exception ex)
@@ -823,7 +827,7 @@ namespace DraroZo
 
 					if (Shape == "Circle")
 					{
-						lResult = await webMap.EvaluateJavaScriptAsync(String.Format("NewCircle({0}, {1}, {2}, {3})", mNewFence.Path[0].Latitude, mNewFence.Path[0].Longitude, mNewFence.RadiusMetres, 0));
+						lResult = await webMap.EvaluateJavaScriptAsync(String.Format(CultureInfo.InvariantCulture, "NewCircle({0}, {1}, {2}, {3})", mNewFence.Path[0].Latitude, mNewFence.Path[0].Longitude, mNewFence.RadiusMetres, 0));
 					}
 					else if (Shape == "Polygon")
 					{
@@ -848,7 +852,7 @@ namespace DraroZo
 					}
 					else if (Shape == "Marker")
 					{
-						lResult = await webMap.EvaluateJavaScriptAsync(String.Format("NewMarker({0}, {1}, {2})", mNewFence.Path[0].Latitude, mNewFence.Path[0].Longitude, 0));
+						lResult = await webMap.EvaluateJavaScriptAsync(String.Format(CultureInfo.InvariantCulture, "NewMarker({0}, {1}, {2})", mNewFence.Path[0].Latitude, mNewFence.Path[0].Longitude, 0));
 					}
 
 					// Edit mode opens only when the drawing script returns text. An unknown shape

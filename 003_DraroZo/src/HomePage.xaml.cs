@@ -207,7 +207,8 @@ namespace DraroZo
                     break;
                 case 7:         //Account Top Up
                     // Account and device default to empty strings, so the top-up URL is still
-                    // built when nobody is logged in or no device is selected.
+                    // built when no device is selected; with nobody logged in there is no top-up
+                    // link, and nothing opens.
                     string Acc = "";
                     if (App.Api.CurrentLogin != null)
                     {
@@ -255,13 +256,13 @@ namespace DraroZo
             switch (Link)
             {
                 case ExternalLinkEnum.TopUp:
-                    URL = App.Api.CurrentLogin.TopUpUrl + "?Account=" + Account + "&UID=" + SelDev;
+                    if (App.Api.CurrentLogin?.TopUpUrl != null) URL = App.Api.CurrentLogin.TopUpUrl + "?Account=" + Uri.EscapeDataString(Account ?? "") + "&UID=" + Uri.EscapeDataString(SelDev ?? "");
                     break;
                 case ExternalLinkEnum.Help:
-                    URL = App.Api.CurrentLogin.HelpUrl;
+                    URL = App.Api.CurrentLogin?.HelpUrl;
                     break;
                 case ExternalLinkEnum.AddDevice:
-                    URL = App.Api.CurrentLogin.AddDeviceUrl;
+                    URL = App.Api.CurrentLogin?.AddDeviceUrl;
                     break;
                 default:
                     break;

@@ -90,18 +90,11 @@ namespace DraroZo
         {
             try
             {
-                if (App.Api.Logout())
-                {
-                    lvwDevices.ItemSelected -= lvwDevices_ItemSelected;
-                    lvwDevices.Items = null;
-                    cmbDevices.SelectedIndexChanged -= cmbDevices_SelectedIndexChanged;
-                    cmbDevices.ItemsSource = null;
-                    Application.Current.MainPage = new MainPage(true);
-                }
+                await App.Api.GetDevices();
             }
             catch (Exception f)
             {
-                App.Api.ErrorHandler(f.Message + " occurred during logout", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(f.Message + " occurred during refresh", LogItemTypeEnum.General);
             }
         }
 

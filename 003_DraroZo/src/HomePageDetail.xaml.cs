@@ -584,7 +584,7 @@ namespace DraroZo
                 if (mCache.Follow == FollowEnum.FollowMe)
                 {
                     // A location is fetched on demand when none is known yet. If it is still null
-                    // afterwards, the map does not move.
+                    // afterwards, or the map has no visible region yet, the map does not move.
                     if (App.Instance.CurrentLocation == null)
                     {
                         mLocation = DependencyService.Get<ILocation>();
@@ -594,7 +594,7 @@ namespace DraroZo
                         }
                     }
 
-                    if (App.Instance.CurrentLocation != null)
+                    if (App.Instance.CurrentLocation != null && MainMap.VisibleRegion != null)
                     {
                         MainMap.MoveToRegion(MapSpan.FromCenterAndRadius(new Position(App.Instance.CurrentLocation.Latitude, App.Instance.CurrentLocation.Longitude),
                                                                          this.MainMap.VisibleRegion.Radius));

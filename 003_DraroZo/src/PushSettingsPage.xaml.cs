@@ -132,9 +132,12 @@ namespace DraroZo
             {
                 await DisplayAlert("", "Settings Saved", lAccount.OKText);
                 // The cache is updated only after the server accepts the new value, so a failed
-                // save leaves the local copy unchanged.
-                mCache.Push = App.Api.PushSettings;
-                await App.Api.Storage.SaveToStorage(mCache);
+                // save leaves the local copy unchanged; so does a cache that failed to load.
+                if (mCache != null)
+                {
+                    mCache.Push = App.Api.PushSettings;
+                    await App.Api.Storage.SaveToStorage(mCache);
+                }
             }
 
         }

@@ -26,8 +26,9 @@ namespace DraroZo
 
         /// <summary>
         /// Runs from the constructor and again on every Appearing, so the fields are reloaded from
-        /// storage each time the page shows. Any failure is swallowed, leaving the controls as they
-        /// were.
+        /// storage each time the page shows; the address only until it is first set, so an unsaved
+        /// edit outlasts a visit to App Settings. Any failure is swallowed, leaving the controls as
+        /// they were.
         /// </summary>
         async void LoadPage()
         {
@@ -37,7 +38,7 @@ namespace DraroZo
 
                 mCache = await App.Api.Storage.LoadFromStorage();
 
-                txtCustom.Text = mCache.ApiUrl;
+                if (txtCustom.Text == null) txtCustom.Text = mCache.ApiUrl;
 
                 // Setting IsToggled here fires chkAppSettings_Toggled, which writes the loaded
                 // value straight back to storage.

@@ -130,6 +130,8 @@ namespace DraroZo.Tests
 			}
 		}
 
+		// The new password has characters that mean something in a URL; it is kept whole and
+		// logs in.
 		[Fact]
 		public void ChangePasswordRefusesAMismatchAndChangesItOnTheServer()
 		{
@@ -141,17 +143,23 @@ namespace DraroZo.Tests
 				lPhone.Do("tap PasswordGrid");
 				Assert.IsType<ChangePasswordPage>(lPhone.CurrentPage);
 				lPhone.Do("type txtOld Track-2026");
-				lPhone.Do("type txtNew Track-2027");
+				lPhone.Do("type txtNew Track&2027+#");
 				lPhone.Do("type txtConfirm Track-2028");
 				Assert.Contains("alert \"\": The new password and its confirmation do not match [OK]", lPhone.Do("tap btnSave"));
 				lPhone.Do("answer OK");
 				Assert.Equal("Track-2026", lAccount.Password);
 
-				lPhone.Do("type txtConfirm Track-2027");
+				lPhone.Do("type txtConfirm Track&2027+#");
 				Assert.Contains("alert \"\": Password changed [OK]", lPhone.Do("tap btnSave"));
-				Assert.Equal("Track-2027", lAccount.Password);
+				Assert.Equal("Track&2027+#", lAccount.Password);
 				lPhone.Do("answer OK");
 				Assert.IsType<SettingsPage>(lPhone.CurrentPage);
+
+				lPhone.Do("menu 8");
+				lPhone.Do("type txtAccount demo");
+				lPhone.Do("type txtPassword Track&2027+#");
+				lPhone.Do("tap Login");
+				Assert.IsType<HomePageDetail>(lPhone.CurrentPage);
 			}
 			finally
 			{

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using DraroZo.AndroidHost;
 using Xamarin.Forms;
@@ -23,18 +24,29 @@ namespace DraroZo.Tests
 			Assert.Equal("file:///android_asset/", ((HtmlWebViewSource)lWeb.Source).BaseUrl);
 		}
 
-		[Fact]
-		public void ARouteStartsAtThePhonesGpsPosition()
+		// Also on a phone whose language writes decimal commas.
+		[Theory]
+		[InlineData(null)]
+		[InlineData("de-DE")]
+		public void ARouteStartsAtThePhonesGpsPosition(string culture)
 		{
-			var lPhone = Phone.Start();
-			lPhone.Do("gps 52.04 -0.76");
-			LogIn(lPhone);
-			lPhone.Do("select lvwDevices 0");
-			lPhone.Do("tap imgRoute");
+			CultureInfo.DefaultThreadCurrentCulture = culture == null ? null : new CultureInfo(culture);
+			try
+			{
+				var lPhone = Phone.Start();
+				lPhone.Do("gps 52.04 -0.76");
+				LogIn(lPhone);
+				lPhone.Do("select lvwDevices 0");
+				lPhone.Do("tap imgRoute");
 
-			var lMap = ((IElementController)lPhone.CurrentPage).Descendants().OfType<CMMap>().First();
-			Assert.Equal(52.04, lMap.Route.First().Latitude);
-			Assert.Equal(-0.76, lMap.Route.First().Longitude);
+				var lMap = ((IElementController)lPhone.CurrentPage).Descendants().OfType<CMMap>().First();
+				Assert.Equal(52.04, lMap.Route.First().Latitude);
+				Assert.Equal(-0.76, lMap.Route.First().Longitude);
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+			}
 		}
 
 		[Fact]

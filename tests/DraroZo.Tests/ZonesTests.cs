@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text.Json;
 using DraroZo.Server;
@@ -70,6 +71,35 @@ namespace DraroZo.Tests
 			Assert.Equal("Schoolyard", lFence.Name);
 			Assert.Equal(0.25, lFence.Radius);
 			Assert.Equal(52.0472, lFence.Path.Single().Latitude);
+		}
+
+		[Fact]
+		public void OnAPhoneThatWritesDecimalCommasZonesKeepTheirPlace()
+		{
+			CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Phone lPhone = Zones();
+				lPhone.Do("tap lvwFences.1.Editor");
+				lPhone.Do("tap Save");
+				lPhone.Do("answer OK");
+				Assert.Equal(52.0472, TrackingServer.Data.Fences.Single(f => f.DBID == 2).Path.Single().Latitude);
+
+				// The map is now centred on that zone.
+				lPhone.Do("tap imgNew");
+				lPhone.Do("answer Circle");
+				lPhone.Do("answer Use current location");
+				lPhone.Do("type txtName Here");
+				lPhone.Do("tap Save");
+				var lFence = Assert.Single(TrackingServer.Data.Fences, f => f.Name == "Here");
+				Assert.Equal(52.0472, lFence.Path.Single().Latitude);
+				Assert.Equal(-0.748, lFence.Path.Single().Longitude);
+				Assert.Equal(0.1, lFence.Radius);
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+			}
 		}
 
 		[Fact]
