@@ -89,11 +89,12 @@ namespace DraroZo.Droid
             }
             catch (System.Exception ex)
             {
+                mServiceStatus = ServiceStatusEnum.Stopped;
             }
         }
         /// <summary>
-        /// Takes the service out of the foreground and forgets it; advertising is not stopped here,
-        /// so callers stop it first, as Stop(true) does.
+        /// Takes the service out of the foreground, stops it and forgets it; advertising is not
+        /// stopped here, so callers stop it first, as Stop(true) does.
         /// </summary>
         public void StopService()
         {
@@ -102,6 +103,7 @@ namespace DraroZo.Droid
                 if (ServiceInstance != null)
                 {
                     ServiceInstance.StopForeground(true);
+                    ServiceInstance.StopSelf();
                     mServiceStatus = ServiceStatusEnum.Stopped;
                     ServiceInstance = null;
                 }
@@ -449,8 +451,7 @@ namespace DraroZo.Droid
                 Android.App.Notification notification;
                 Intent notifyIntent = new Intent(CMApp.MainActivity, Java.Lang.Class.FromType(CMApp.MainActivity.GetType()));
                 string ChannelId = "";
-                // Channels exist only from Android O; before that the empty channel id is passed
-                // to the builder.
+                // Channels exist only from Android O; before that the builder takes no channel id.
                 if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     var chan = new NotificationChannel(
@@ -467,7 +468,7 @@ namespace DraroZo.Droid
                 // UpdateCurrent reuses request code 101, so the same pending intent is updated
                 // rather than duplicated.
                 PendingIntent pendingIntent = PendingIntent.GetActivity(CMApp.MainActivity, 101, notifyIntent, PendingIntentFlags.UpdateCurrent);
-                notification = new Notification.Builder(this, ChannelId)
+                notification = (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.O ? new Notification.Builder(this, ChannelId) : new Notification.Builder(this))
                     .SetContentText("Tagging is now running")
                     .SetSmallIcon(CMApp.AppIcon)
                     .SetContentIntent(pendingIntent)
@@ -485,6 +486,12 @@ namespace DraroZo.Droid
             }
             catch (System.Exception ex)
             {
+                // The facade is told, so that its next Start asks for the service again.
+                if (App.Api.BleAdvertising is BleBeacon)
+                {
+                    ((BleBeacon)App.Api.BleAdvertising).ServiceStatus = ServiceStatusEnum.Stopped;
+                }
+                StopSelf();
             }
 
             // Sticky asks the system to recreate the service if it is killed.

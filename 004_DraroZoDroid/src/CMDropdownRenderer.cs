@@ -56,8 +56,8 @@ namespace DraroZo.Droid
                 Control.Gravity = GravityFlags.Center;
 
 
-                // Subscribed each time OnElementChanged runs with a control, so a reused renderer
-                // can open several dialogs per tap.
+                // Subscribed once, however often OnElementChanged runs with the same control.
+                Control.Click -= Control_Click;
                 Control.Click += Control_Click;
 
 

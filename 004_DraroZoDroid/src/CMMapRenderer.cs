@@ -248,6 +248,7 @@ namespace DraroZo.Droid
 					cOptions.InvokeFillColor(0x66FF0000);
 					cOptions.InvokeStrokeColor(0x66FF0000);
 					cOptions.InvokeStrokeWidth(0);
+					cOptions.Clickable(true);
 					mCircleFences.Add(NativeMap.AddCircle(cOptions));
 				}
 				else
@@ -281,6 +282,7 @@ namespace DraroZo.Droid
 					pOptions.InvokeFillColor(0x66FF0000);
 					pOptions.InvokeStrokeColor(0x660000FF);
 					pOptions.InvokeStrokeWidth(10);
+					pOptions.Clickable(true);
 					foreach (Location location in Fence.Path)
 					{
 						pOptions.Add(new LatLng(location.Latitude, location.Longitude));
@@ -315,12 +317,11 @@ namespace DraroZo.Droid
 		{
 			if (Fence.Path.Count == 1 && mCircleFences != null)
 			{
-				// This relies on the fence's index in mMap.Fences equalling the index of its
-				// circle in mCircleFences.
-				int ID = mMap.Fences.FindIndex(x => x == Fence);
-				if (ID > -1)
+				// The fence's circle is found by its centre, as MMap_ShapeChanged finds it.
+				Circle lCircle = mCircleFences.Find(x => x.Center.Latitude == Fence.Path[0].Latitude && x.Center.Longitude == Fence.Path[0].Longitude);
+				if (lCircle != null)
 				{
-					mCircleFences[ID].Radius = Radius;
+					lCircle.Radius = Radius;
 				}
 			}
 		}
@@ -396,6 +397,10 @@ namespace DraroZo.Droid
 					aba = CMMap.GetDistance(lat, lon, maxLat, minLon);
 					abb = CMMap.GetDistance(lat, lon, maxLat, maxLon);
 					radius = Math.Max(aaa, Math.Max(aab, Math.Max(aba, abb))) * 1.2;
+					if (mRoute != null)
+					{
+						mRoute.Remove();
+					}
 					mRoute = NativeMap.AddPolyline(rectOptions);
 					mMap.Radius = radius;
 					mMap.Center = new Xamarin.Forms.Maps.Position(lat, lon);
@@ -640,8 +645,10 @@ namespace DraroZo.Droid
 				bitmap.Recycle();
 				DrawAccuracy(marker);
 				// These subscriptions let later image or position changes on the pin redraw its
-				// native marker and accuracy circle.
+				// native marker and accuracy circle; a pin drawn again is subscribed once.
+				marker.MarkerUpdated -= LMarker_MarkerUpdated;
 				marker.MarkerUpdated += LMarker_MarkerUpdated;
+				marker.PositionChanged -= LMarker_PositionChanged;
 				marker.PositionChanged += LMarker_PositionChanged;
 			}
 			catch (System.Exception ex)
@@ -688,6 +695,7 @@ namespace DraroZo.Droid
 					count = 1;
 				}
 				marker.SetIcon(BitmapDescriptorFactory.FromBitmap(Bitmap.CreateScaledBitmap(bitmap, size * count, size, true)));
+				bitmap.Recycle();
 			}
 			catch (Exception)
 			{

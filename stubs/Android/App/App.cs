@@ -76,6 +76,13 @@ namespace Android.App
 				NotificationManager.Instance.Cancel(mForegroundId);
 			}
 		}
+
+		// The service ends: its notification goes, and the next start creates a new instance.
+		public void StopSelf()
+		{
+			StopForeground(true);
+			Stopped(this);
+		}
 	}
 
 	[AttributeUsage(AttributeTargets.Class)]
@@ -117,6 +124,11 @@ namespace Android.App
 			public Builder(Context context, string channelId)
 			{
 				mNotification.ChannelId = channelId;
+			}
+
+			// Before Android O a notification has no channel.
+			public Builder(Context context)
+			{
 			}
 
 			public Builder SetContentText(string text)

@@ -54,6 +54,14 @@ namespace Android.Content
 		{
 			StartService(service);
 		}
+
+		protected static void Stopped(Service service)
+		{
+			lock (sServices)
+			{
+				sServices.Remove(service.GetType());
+			}
+		}
 	}
 
 	public class Intent : Java.Lang.Object
