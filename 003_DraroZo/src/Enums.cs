@@ -121,14 +121,7 @@ namespace DraroZo
         /// <summary>
         /// FenceOut is 998, distinct from FenceBreach at 97.
         /// </summary>
-        FenceOut = 998,
-        /// <summary>
-        /// The history map's names for Start, Stop and Position (the start, stop and heading
-        /// markers).
-        /// </summary>
-        English = Start,
-        STP = Stop,
-        Status = Position
+        FenceOut = 998
     }       // Messagetype
 
     public enum PositionTypes

@@ -440,10 +440,10 @@ namespace DraroZo.Droid
 						System.Console.Write(rectOptions.Width);
 						foreach (Data waypoint in mMap.Waypoints)
 						{
-							// In start/stop-only mode only the STP and English markers are drawn.
+							// In start/stop-only mode only the Stop and Start markers are drawn.
 							// Every waypoint still goes into the trail polyline, the bounds and
 							// the accuracy circles.
-							if (!mStartStopOnly || waypoint.msgtype == MessageType.STP || waypoint.msgtype == MessageType.English)
+							if (!mStartStopOnly || waypoint.msgtype == MessageType.Stop || waypoint.msgtype == MessageType.Start)
 							{
 								mOptions = new MarkerOptions();
 								mOptions.SetPosition(new LatLng(waypoint.Lat, waypoint.Lon));
@@ -451,15 +451,15 @@ namespace DraroZo.Droid
 								mOptions.SetSnippet(waypoint.msgtype.ToString() + " - " + waypoint.PositionAt + " - " + waypoint.SpeedStr);
 								switch (waypoint.msgtype)
 								{
-									case MessageType.English:
+									case MessageType.Start:
 										mOptions.SetIcon(StartSource);
 										mOptions.Anchor(0.5f, 0.5f);
 										break;
-									case MessageType.STP:
+									case MessageType.Stop:
 										mOptions.SetIcon(StopSource);
 										mOptions.Anchor(0.5f, 0.5f);
 										break;
-									case MessageType.Status:
+									case MessageType.Position:
 										mOptions.SetIcon(HeadingSource(waypoint));
 										mOptions.Anchor(0.5f, 0.5f);
 										break;
