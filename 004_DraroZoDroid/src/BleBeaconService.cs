@@ -2,21 +2,15 @@ using System;
 using System.Collections.Generic;
 using Android;
 using Android.App;
-using Android.Bluetooth;
 using Android.Bluetooth.LE;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Util;
 
-using static Android.Bluetooth.BluetoothManager;
-using static Android.Bluetooth.BluetoothProfile;
-
-
 using Java.Lang;
 using AltBeaconOrg.BoundBeacon;
 using Common;
-using Android.Webkit;
 using Color = Android.Graphics.Color;
 using Android.Graphics.Drawables;
 

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using Android.Graphics;
 using Android.Graphics.Drawables;
-using Android.Media;
-using Android.Media.TV;
 using Android.Views;
 using Android.Widget;
 using DraroZo;

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
-using Android.Media.TV;
 using Android.Views;
 using Android.Widget;
 

@@ -1,18 +1,7 @@
-// Stands in for Mono.Android's Android.Bluetooth and Android.Bluetooth.LE: the types the beacon
-// service names (advertising settings, modes, power levels and the advertise callback).
+// Stands in for Mono.Android's Android.Bluetooth.LE: the types the beacon service names
+// (advertising settings, modes, power levels and the advertise callback).
 using System;
 using Android.Runtime;
-
-namespace Android.Bluetooth
-{
-	public sealed class BluetoothManager : Java.Lang.Object
-	{
-	}
-
-	public static class BluetoothProfile
-	{
-	}
-}
 
 namespace Android.Bluetooth.LE
 {
