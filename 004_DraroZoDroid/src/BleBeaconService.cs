@@ -67,17 +67,17 @@ namespace DraroZo.Droid
                 {
                     mServiceStatus = ServiceStatusEnum.Starting;
 
-                    Intent Serice = new Intent(CMApp.MainActivity, typeof(BleBeaconService));
+                    Intent oIntent = new Intent(CMApp.MainActivity, typeof(BleBeaconService));
                     // From API 26 a background app must use StartForegroundService, and the
                     // service then has to call StartForeground soon after starting.
-                    if ((int)Build.VERSION.SdkInt >= 26)
+                    if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                     {
-                        CMApp.MainActivity.StartForegroundService(Serice);
+                        CMApp.MainActivity.StartForegroundService(oIntent);
 
                     }
                     else
                     {
-                        CMApp.MainActivity.StartService(Serice);
+                        CMApp.MainActivity.StartService(oIntent);
                     }
                 }
             }

@@ -27,19 +27,12 @@ namespace DraroZo.Droid
 
         protected override void OnElementChanged(ElementChangedEventArgs<Picker> e)
         {
-            CMPicker oPicker = null;
             base.OnElementChanged(e);
 
             if (Control != null)
             {
-                if (e.NewElement is CMPicker)
-                {
-                    oPicker = (CMPicker)e.NewElement;
-                }
-
                 GradientDrawable shape = new GradientDrawable();
                 Android.Graphics.Color borderColor = new Android.Graphics.Color(24, 0, 121);
-                Android.Graphics.Color fColor = new Android.Graphics.Color(43, 62, 79);
                 Android.Graphics.Color TextColor = new Android.Graphics.Color(24, 0, 121);
 
 

@@ -358,7 +358,7 @@ namespace DraroZo.Droid
 		{
 			PolylineOptions rectOptions = new PolylineOptions();
 			double minLat = double.MaxValue, minLon = double.MaxValue, maxLat = double.MinValue, maxLon = double.MinValue;
-			double lat, lon, aaa, aab, aba, abb;
+			double lat, lon, toSouthWest, toSouthEast, toNorthWest, toNorthEast;
             double radius=1;
 			if (mMap != null)
 			{
@@ -371,8 +371,6 @@ namespace DraroZo.Droid
 				}
 				else
 				{
-					string lDistanceUnits = App.Api.DistanceUnits;
-
 					rectOptions.InvokeColor(0x77B11BBD);
 					System.Console.Write(rectOptions.Width);
 					rectOptions.InvokeWidth(20);
@@ -392,11 +390,11 @@ namespace DraroZo.Droid
 					// single-point route makes every corner equal to the centre.
 					lat = (minLat + maxLat) / 2;
 					lon = (minLon + maxLon) / 2;
-					aaa = CMMap.GetDistance(lat, lon, minLat, minLon);
-					aab = CMMap.GetDistance(lat, lon, minLat, maxLon);
-					aba = CMMap.GetDistance(lat, lon, maxLat, minLon);
-					abb = CMMap.GetDistance(lat, lon, maxLat, maxLon);
-					radius = Math.Max(aaa, Math.Max(aab, Math.Max(aba, abb))) * 1.2;
+					toSouthWest = CMMap.GetDistance(lat, lon, minLat, minLon);
+					toSouthEast = CMMap.GetDistance(lat, lon, minLat, maxLon);
+					toNorthWest = CMMap.GetDistance(lat, lon, maxLat, minLon);
+					toNorthEast = CMMap.GetDistance(lat, lon, maxLat, maxLon);
+					radius = Math.Max(toSouthWest, Math.Max(toSouthEast, Math.Max(toNorthWest, toNorthEast))) * 1.2;
 					if (mRoute != null)
 					{
 						mRoute.Remove();
@@ -411,7 +409,7 @@ namespace DraroZo.Droid
 		private void MMap_HistoryUpdated(Data[] History)
 		{
 			PolylineOptions rectOptions = new PolylineOptions();
-			double minLat = double.MaxValue, minLon = double.MaxValue, maxLat = double.MinValue, maxLon = double.MinValue, lat, lon, aaa, aab, aba, abb;
+			double minLat = double.MaxValue, minLon = double.MaxValue, maxLat = double.MinValue, maxLon = double.MinValue, lat, lon, toSouthWest, toSouthEast, toNorthWest, toNorthEast;
 			double radius = 1;
 			MarkerOptions mOptions;
 			int index = 0;
@@ -432,9 +430,7 @@ namespace DraroZo.Droid
 
 					if (History != null)
 					{
-						string lDistanceUnits = App.Api.DistanceUnits;
-
-						rectOptions.InvokeColor(0x77B11BBD);
+							rectOptions.InvokeColor(0x77B11BBD);
 						System.Console.Write(rectOptions.Width);
 						rectOptions.InvokeWidth(20);
 						System.Console.Write(rectOptions.Width);
@@ -485,11 +481,11 @@ namespace DraroZo.Droid
 						// the radius set to 1.2 times the farthest corner distance.
 						lat = (minLat + maxLat) / 2;
 						lon = (minLon + maxLon) / 2;
-						aaa = CMMap.GetDistance(lat, lon, minLat, minLon);
-						aab = CMMap.GetDistance(lat, lon, minLat, maxLon);
-						aba = CMMap.GetDistance(lat, lon, maxLat, minLon);
-						abb = CMMap.GetDistance(lat, lon, maxLat, maxLon);
-						radius = Math.Max(aaa, Math.Max(aab, Math.Max(aba, abb))) * 1.2;
+						toSouthWest = CMMap.GetDistance(lat, lon, minLat, minLon);
+						toSouthEast = CMMap.GetDistance(lat, lon, minLat, maxLon);
+						toNorthWest = CMMap.GetDistance(lat, lon, maxLat, minLon);
+						toNorthEast = CMMap.GetDistance(lat, lon, maxLat, maxLon);
+						radius = Math.Max(toSouthWest, Math.Max(toSouthEast, Math.Max(toNorthWest, toNorthEast))) * 1.2;
 						NativeMap.AddPolyline(rectOptions);
 						mMap.Radius = radius;
 						mMap.Center = new Xamarin.Forms.Maps.Position(lat, lon);
@@ -578,7 +574,7 @@ namespace DraroZo.Droid
 							{ //No radius - so a POI...
 								markerOptions = new MarkerOptions();
 								markerOptions.SetPosition(new LatLng(fence.Path[0].Latitude, fence.Path[0].Longitude));
-								markerOptions.SetTitle((fence.Name));
+								markerOptions.SetTitle(fence.Name);
 								mMarkerFences.Add(NativeMap.AddMarker(markerOptions));
 							}
 						}
@@ -636,7 +632,7 @@ namespace DraroZo.Droid
 				// Integer division gives the number of square tiles across the image. For example,
 				// 256x128 gives 2, so the icon is scaled to size*2 by size. An image taller than
 				// it is wide gives 0, which is raised to 1.
-				int count = Convert.ToInt32(bitmap.Width / bitmap.Height);
+				int count = bitmap.Width / bitmap.Height;
 				if (count == 0)
 				{
 					count = 1;
@@ -689,7 +685,7 @@ namespace DraroZo.Droid
 				size = (int)(App.Instance.MapIconZoom * 128);
 				marker = GetMarkerForPin(Marker);
 				Bitmap bitmap = BitmapFactory.DecodeByteArray(Marker.Image, 0, Marker.Image.Length);
-				int count = Convert.ToInt32(bitmap.Width / bitmap.Height);
+				int count = bitmap.Width / bitmap.Height;
 				if (count == 0)
 				{
 					count = 1;
