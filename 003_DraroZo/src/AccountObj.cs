@@ -11,7 +11,7 @@ namespace DraroZo
         public string Username { get; set; }
         public string Password { get; set; }
         public bool ShowOtherAppUsers { get; set; }
-        public DisanceUnits? DistanceUnits { get; set; }
+        public DistanceUnit? DistanceUnits { get; set; }
         public DateFormat? DateFormat { get; set; }
         public Language? Lang { get; set; }
 

@@ -173,7 +173,7 @@ namespace DraroZo
             if (App.Api.SelectedUnitSpeed != null)
             {
                 // The casts rely on the same ID-to-enum match used when loading.
-                lAccount.DistanceUnits = (DisanceUnits)App.Api.SelectedUnitSpeed.ID;
+                lAccount.DistanceUnits = (DistanceUnit)App.Api.SelectedUnitSpeed.ID;
             }
 
             if (App.Api.SelectedDateFormat != null)

@@ -61,7 +61,7 @@ namespace DraroZo
         private string mOneSignalID = "";
         private AccountObj mLogin;
         private ObservableCollection<CMDevice> mAllDevices;
-        private List<AppUSerLocations> mOtherUsers;
+        private List<AppUserLocations> mOtherUsers;
         private System.TimeSpan mTimeout = System.TimeSpan.FromSeconds(10);
         private List<LogModel> mErrorLog = new List<LogModel>();
         private List<LogModel> mCallLog = new List<LogModel>();
@@ -225,7 +225,7 @@ namespace DraroZo
 
         public List<Commands> ActiveCommands { get; set; }
         public CMDevice SelectedDevice { get; set; }
-        public List<AppUSerLocations> OtherUsers => mOtherUsers;
+        public List<AppUserLocations> OtherUsers => mOtherUsers;
 
         public BaseModel SelectedUnitSpeed { get; set; }
         public BaseModel SelectedDateFormat { get; set; }
@@ -480,7 +480,7 @@ namespace DraroZo
                 if (lResponse != null && lResponse.IsSuccessStatusCode)
                 {
                     lMessage = await lResponse.Content.ReadAsStringAsync();
-                    mOtherUsers = Newtonsoft.Json.JsonConvert.DeserializeObject<List<AppUSerLocations>>(lMessage);
+                    mOtherUsers = Newtonsoft.Json.JsonConvert.DeserializeObject<List<AppUserLocations>>(lMessage);
 
                     if (OtherUsersUpdated != null)
                     {
@@ -1438,7 +1438,7 @@ namespace DraroZo
             {
                 if (mLogin != null)
                 {
-                    return mLogin.DistanceUnits == DisanceUnits.Miles ? "mph" : "kph";
+                    return mLogin.DistanceUnits == DistanceUnit.Miles ? "mph" : "kph";
                 }
                 else
                 {

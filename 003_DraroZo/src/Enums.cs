@@ -14,7 +14,7 @@ namespace DraroZo
     public delegate void FencesUpdatedHandler(List<Fence> Fences);
     public delegate void CurrentLocationChangedHandler(Coordinates Location);
     public delegate void FenceRadiusChangedHandler(Fence Fence, double Radius);
-    public delegate void OtherUsersHandler(List<AppUSerLocations> Users);
+    public delegate void OtherUsersHandler(List<AppUserLocations> Users);
     public delegate void EnabledEventHandler(bool Enabled);
     public delegate void StreamAvailableHandler(int Channel, bool StreamFinished = false);
     public delegate void HistoryUpdatedHandler(Data[] History);
@@ -206,7 +206,7 @@ namespace DraroZo
     /// Declared order gives Miles 0 and Kilometers 1, matching GeoCodeCalcMeasurement, so casts
     /// between the two keep meaning only while both orders stay aligned.
     /// </summary>
-    public enum DisanceUnits
+    public enum DistanceUnit
     {
         Miles,
         Kilometers

@@ -354,7 +354,7 @@ namespace DraroZo
         /// This brings the other-user pins in step with the latest list. Users with Show true are
         /// added or moved, and the rest are removed. A null list leaves every pin as it is.
         /// </summary>
-        private void Api_OtherUsersUpdated(List<AppUSerLocations> Users)
+        private void Api_OtherUsersUpdated(List<AppUserLocations> Users)
         {
             CMMarker lMarker;
 
@@ -362,7 +362,7 @@ namespace DraroZo
             {
                 if (Users != null)
                 {
-                    foreach (AppUSerLocations User in Users)
+                    foreach (AppUserLocations User in Users)
                     {
                         if (User.Show == true)
                         {

@@ -5,7 +5,7 @@ namespace DraroZo
     /// <summary>
     /// Describes one user location: position as Lat/Lon, with time DT.
     /// </summary>
-    public class AppUSerLocations
+    public class AppUserLocations
     {
         public int ID { get; set; }
         public bool Show { get; set; }
