@@ -276,11 +276,7 @@ namespace DraroZo
         FollowOn,
         FollowMe,
         FollowOut,
-        FollowAll,
-        /// <summary>
-        /// The home map's name for FollowOn: the map follows the selected device.
-        /// </summary>
-        FollowDevice = FollowOn
+        FollowAll
     }
     public enum WhiteLabelEnum
     {

@@ -534,14 +534,14 @@ namespace DraroZo
 		}
 
         /// <summary>
-        /// Each tap cycles the follow mode: FollowDevice, FollowMe, FollowOut, FollowAll, then back
-        /// to FollowDevice. The new mode is saved to storage after the map has moved.
+        /// Each tap cycles the follow mode: FollowOn, FollowMe, FollowOut, FollowAll, then back
+        /// to FollowOn. The new mode is saved to storage after the map has moved.
         /// </summary>
         private async void Follow_Tapped(object sender, EventArgs e)
         {
             try
             {
-                if (mCache.Follow == FollowEnum.FollowDevice)
+                if (mCache.Follow == FollowEnum.FollowOn)
                 {
                     mCache.Follow = FollowEnum.FollowMe;
                 }
@@ -555,12 +555,12 @@ namespace DraroZo
                 }
                 else if (mCache.Follow == FollowEnum.FollowAll)
                 {
-                    mCache.Follow = FollowEnum.FollowDevice;
+                    mCache.Follow = FollowEnum.FollowOn;
                 }
 
                 imgFollow.Source = ImageSource.FromStream(() => new MemoryStream(Convert.FromBase64String(App.FollowBase64(mCache.Follow))));
 
-                if (mCache.Follow == FollowEnum.FollowDevice)
+                if (mCache.Follow == FollowEnum.FollowOn)
                 {
                     var lDevice = App.Api.SelectedDevice;
                     // The map keeps its current zoom radius, so it can move only once

@@ -21,7 +21,7 @@ namespace DraroZo
         public double Timeout { get; set; }
         public string UID { get; set; }
         /// <summary>The home map starts following the selected device (its follow cycle has no FollowOff).</summary>
-        public FollowEnum Follow { get; set; } = FollowEnum.FollowDevice;
+        public FollowEnum Follow { get; set; } = FollowEnum.FollowOn;
         public bool Satellite { get; set; }
         public bool Traffic { get; set; }
         public bool Route { get; set; }
