@@ -308,7 +308,7 @@ namespace DraroZo
                 // A new fences page is built on every visit, so it always gets the current fence
                 // list and position. Its changed fences reach the map page.
                 mFencesPage = new EditFencesPage(App.Api.Fences, Cord);
-                mFencesPage.FencesUpdated += mHomePage.LSettings_FencesUpdated;
+                mFencesPage.FencesUpdated += mHomePage.FencesPage_FencesUpdated;
                 Detail = new NavigationPage(mFencesPage);
             }
             catch (Exception Ex)

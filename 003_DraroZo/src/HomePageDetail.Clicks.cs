@@ -59,9 +59,9 @@ namespace DraroZo
                 imgFollow.Source = ImageSource.FromStream(() => new System.IO.MemoryStream(Convert.FromBase64String(App.FollowBase64(mCache.Follow))));
                 await App.Api.Storage.SaveToStorage(mCache);
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                App.Api.ErrorHandler(x.Message + " occurred while attempting to change follow mode", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred while attempting to change follow mode", LogItemTypeEnum.General);
             }
         }
 
@@ -80,9 +80,9 @@ namespace DraroZo
                     Application.Current.MainPage = new MainPage(true);
                 }
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                App.Api.ErrorHandler(f.Message + " occurred during logout", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred during logout", LogItemTypeEnum.General);
             }
         }
 
@@ -92,9 +92,9 @@ namespace DraroZo
             {
                 await App.Api.GetDevices();
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                App.Api.ErrorHandler(f.Message + " occurred during refresh", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred during refresh", LogItemTypeEnum.General);
             }
         }
 
@@ -104,7 +104,7 @@ namespace DraroZo
             double MinLon = double.MaxValue;
             double MaxLat = Double.MinValue;
             double MaxLon = Double.MinValue;
-            double mRadius = 1.0;
+            double lRadius = 1.0;
             Grid.SetRowSpan(MainMap, 4);
             Grid.SetRowSpan(MapStack, 4);
             DeviceGrid.IsVisible = false;
@@ -167,17 +167,17 @@ namespace DraroZo
                 }
                 // The centre is the midpoint of the bounding box, not the average of the device
                 // positions.
-                double CenterX = (MinLat + MaxLat) / 2;
-                double CenterY = (MinLon + MaxLon) / 2;
-                double d1 = CMMap.GetDistance(CenterX, CenterY, MinLat, MinLon);
-                double d2 = CMMap.GetDistance(CenterX, CenterY, MinLat, MaxLon);
-                double d3 = CMMap.GetDistance(CenterX, CenterY, MaxLat, MinLon);
-                double d4 = CMMap.GetDistance(CenterX, CenterY, MaxLat, MaxLon);
+                double CenterLat = (MinLat + MaxLat) / 2;
+                double CenterLon = (MinLon + MaxLon) / 2;
+                double d1 = CMMap.GetDistance(CenterLat, CenterLon, MinLat, MinLon);
+                double d2 = CMMap.GetDistance(CenterLat, CenterLon, MinLat, MaxLon);
+                double d3 = CMMap.GetDistance(CenterLat, CenterLon, MaxLat, MinLon);
+                double d4 = CMMap.GetDistance(CenterLat, CenterLon, MaxLat, MaxLon);
                 // The farthest box corner from the centre is padded by 20% so edge pins are not
                 // clipped. For example, a farthest corner 10 away gives a radius of 12.
-                mRadius = Math.Max(d1, Math.Max(d2, Math.Max(d3, d4))) * 1.2;
-                MainMap.Radius = mRadius;
-                MainMap.Center = new Position(CenterX, CenterY);
+                lRadius = Math.Max(d1, Math.Max(d2, Math.Max(d3, d4))) * 1.2;
+                MainMap.Radius = lRadius;
+                MainMap.Center = new Position(CenterLat, CenterLon);
                 if (FirstMapLoad)
                     {
                     FirstMapLoad = false;
@@ -186,11 +186,11 @@ namespace DraroZo
                     await Task.Delay(FmapTimeout);
                 }
                 // The padded radius is passed as kilometres.
-                MainMap.MoveToRegion(MapSpan.FromCenterAndRadius(new Position(CenterX, CenterY), Distance.FromKilometers(mRadius)));
+                MainMap.MoveToRegion(MapSpan.FromCenterAndRadius(new Position(CenterLat, CenterLon), Distance.FromKilometers(lRadius)));
             }
-            catch (Exception f)
+            catch (Exception ex)
             {
-                App.Api.ErrorHandler(f.Message + " occurred while selecting all", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred while selecting all", LogItemTypeEnum.General);
             }
         }
     }

@@ -26,7 +26,7 @@ namespace DraroZo
         private int FmapTimeout = 500;
         private bool FirstMapLoad = true;
         private List<CMMarker> mOtherUsers;
-        private byte[] mOtherUser = null;
+        private byte[] mOtherUserImage = null;
         private bool mDrawerOpen = false;
         
         public HomePageDetail()
@@ -70,8 +70,8 @@ namespace DraroZo
         private async void LogOut()
         {
             // The user must confirm. Cancelling leaves the session and page as they are.
-            bool action1 = await Application.Current.MainPage.DisplayAlert("", App.Api.CurrentLogin.LogoutText, App.Api.CurrentLogin.Yes, App.Api.CurrentLogin.No);
-            if (action1)
+            bool lConfirmed = await Application.Current.MainPage.DisplayAlert("", App.Api.CurrentLogin.LogoutText, App.Api.CurrentLogin.Yes, App.Api.CurrentLogin.No);
+            if (lConfirmed)
             {
                 App.Api.Logout();
                 App.Instance.MainPage = new MainPage(true);
@@ -272,7 +272,7 @@ namespace DraroZo
             // device even if the selection changes meanwhile.
             CMDevice lDevice = App.Api.SelectedDevice;
             AccountObj lLogin = App.Api.CurrentLogin;
-            bool action1 = false ;
+            bool lConfirmed = false ;
 
 			try
 			{
@@ -288,16 +288,16 @@ namespace DraroZo
 
                     if (lDevice.MotionAlarmEnabled)
                     {
-                        action1 = await Xamarin.Forms.Application.Current.MainPage.DisplayAlert("", lLogin.ConfirmDisarm, lLogin.Yes, lLogin.No);
+                        lConfirmed = await Xamarin.Forms.Application.Current.MainPage.DisplayAlert("", lLogin.ConfirmDisarm, lLogin.Yes, lLogin.No);
                     }
                     else
                     {
-                        action1 = await Xamarin.Forms.Application.Current.MainPage.DisplayAlert("", lLogin.ConfirmArm, lLogin.Yes, lLogin.No);
+                        lConfirmed = await Xamarin.Forms.Application.Current.MainPage.DisplayAlert("", lLogin.ConfirmArm, lLogin.Yes, lLogin.No);
                     }
                     
                     // The stored flag and icon change only when the user confirmed and the server
                     // call returned true. If the call fails, the old state is kept.
-                    if (action1 == true)
+                    if (lConfirmed == true)
                     {
                         if (await App.Api.ArmDevice(lDevice.dbID, !lDevice.MotionAlarmEnabled))
                         {
@@ -376,18 +376,18 @@ namespace DraroZo
                             {
                                 // The marker image is read from the embedded resource once and
                                 // then shared by every other-user marker. If the resource is
-                                // missing, mOtherUser stays null and the load is tried again when
-                                // the next new user appears.
-                                if (mOtherUser == null)
+                                // missing, mOtherUserImage stays null and the load is tried again
+                                // when the next new user appears.
+                                if (mOtherUserImage == null)
                                 {
                                     var assembly = IntrospectionExtensions.GetTypeInfo(typeof(HomePageDetail)).Assembly;
                                     using (var stream = assembly.GetManifestResourceStream(ApiAccess.ResourceSource + "otheruser.png"))
                                     {
                                         if (stream != null)
                                         {
-                                            mOtherUser = new byte[stream.Length];
+                                            mOtherUserImage = new byte[stream.Length];
                                             stream.Position = 0;
-                                            stream.Read(mOtherUser, 0, (int)stream.Length);
+                                            stream.Read(mOtherUserImage, 0, (int)stream.Length);
                                         }
                                     }
                                 }
@@ -399,7 +399,7 @@ namespace DraroZo
                                     Label = User.Name,
                                     Id = User.ID,
                                     dbID = User.ID,
-                                    Image = mOtherUser,
+                                    Image = mOtherUserImage,
                                     IsUser = true,
                                 };
 
@@ -491,7 +491,7 @@ namespace DraroZo
         /// <summary>
         /// The map is handed the current fence list from the Api while it shows fences.
         /// </summary>
-        internal void LSettings_FencesUpdated(object sender, EventArgs e)
+        internal void FencesPage_FencesUpdated(object sender, EventArgs e)
         {
             if (mCache.Fences)
             {
