@@ -24,7 +24,7 @@ namespace DraroZo
         private async void LoadPage()
         {
 
-            TapGestureRecognizer lMenuTap = new TapGestureRecognizer();
+            TapGestureRecognizer lTap = new TapGestureRecognizer();
             AccountObj lAccount = App.Api.CurrentLogin;
 
             try
@@ -32,8 +32,8 @@ namespace DraroZo
                 On<Xamarin.Forms.PlatformConfiguration.iOS>()
                     .SetUseSafeArea(true);
 
-                lMenuTap.Tapped += Back_Tapped;
-                imgBack.GestureRecognizers.Add(lMenuTap);
+                lTap.Tapped += Back_Tapped;
+                imgBack.GestureRecognizers.Add(lTap);
 
                 imgBack.Source = ImageSource.FromStream(() =>
                 {
@@ -45,11 +45,11 @@ namespace DraroZo
 
                 // One recognizer serves all three rows; Setting_Tapped tells them apart by
                 // comparing the sender.
-                lMenuTap = new TapGestureRecognizer();
-                lMenuTap.Tapped += Setting_Tapped;
-                SpeedGrid.GestureRecognizers.Add(lMenuTap);
-                DateGrid.GestureRecognizers.Add(lMenuTap);
-                LanguageGrid.GestureRecognizers.Add(lMenuTap);
+                lTap = new TapGestureRecognizer();
+                lTap.Tapped += Setting_Tapped;
+                SpeedGrid.GestureRecognizers.Add(lTap);
+                DateGrid.GestureRecognizers.Add(lTap);
+                LanguageGrid.GestureRecognizers.Add(lTap);
 
                 // This overwrites the title set above, so the account settings text is what shows.
                 lblTitle.Text = lAccount.AccountSettingsText;
@@ -169,7 +169,7 @@ namespace DraroZo
         {
 
             AccountObj lAccount = App.Api.CurrentLogin;
-            Boolean lLanguage = false;
+            Boolean lLanguageChanged = false;
             if (App.Api.SelectedUnitSpeed != null)
             {
                 // The casts rely on the same ID-to-enum match used when loading.
@@ -186,7 +186,7 @@ namespace DraroZo
                 // Compared before assignment so the alert can tell whether the language actually
                 // changed.
                 if (lAccount.Lang != (Language)App.Api.SelectedLanguage.ID)
-                    lLanguage = true;
+                    lLanguageChanged = true;
                 lAccount.Lang = (Language)App.Api.SelectedLanguage.ID;
             }
 
@@ -194,7 +194,7 @@ namespace DraroZo
             // still holds the new values although the server did not take them.
             if (await App.Api.UpdateAccount())
             {
-                if (lLanguage)
+                if (lLanguageChanged)
                     await Application.Current.MainPage.DisplayAlert("", lAccount.LangChangeText, lAccount.OKText);
                 else
                     await Application.Current.MainPage.DisplayAlert("", lAccount.AccountSettingsSavedText, lAccount.OKText);

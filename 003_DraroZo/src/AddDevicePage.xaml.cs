@@ -45,11 +45,11 @@ namespace DraroZo
                     }
                 }
             }
-            catch (Exception w)
+            catch (Exception ex)
             {
                 // Any exception from setup is logged and swallowed, so the page still opens with
                 // whatever was set before the failure.
-                App.Api.ErrorHandler(w.Message + " occurred while loading settings", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred while loading settings", LogItemTypeEnum.General);
             }
         }
         #region Events

@@ -320,10 +320,10 @@ namespace DraroZo
             // The equirectangular approximation: the longitude gap is scaled by the cosine of the
             // first latitude and then combined with the latitude gap by Pythagoras. For example,
             // (0, 0) to (0, 1) gives dx = 0.017453 rad and dy = 0, so 0.017453 × 6378 ≈ 111.3 km.
-            double rLon2 = Lat1 * DegToRadian;
+            double rLat1 = Lat1 * DegToRadian;
             double rLat2 = Lat2 * DegToRadian;
-            double dx = LongitudeDifference(Long2, Long1) * DegToRadian * Math.Cos(rLon2);
-            double dy = rLat2 - rLon2;
+            double dx = LongitudeDifference(Long2, Long1) * DegToRadian * Math.Cos(rLat1);
+            double dy = rLat2 - rLat1;
             // The result is in kilometres because EarthRadiusKm is in kilometres. It is never
             // negative.
             return Math.Sqrt(dx * dx + dy * dy) * EarthRadiusKm;

@@ -93,7 +93,7 @@ namespace DraroZo
 		private async void btnSave_Clicked(object sender, EventArgs e)
 		{
 			CMResult Result;
-			Commands SelectedCommands = null;
+			Commands SelectedCommand = null;
 			AccountObj lAccount;
 			try
 			{
@@ -104,15 +104,15 @@ namespace DraroZo
 				{
 					if (lvwCommands.SelectedItem is Commands)
 					{
-						SelectedCommands = (Commands)lvwCommands.SelectedItem;
+						SelectedCommand = (Commands)lvwCommands.SelectedItem;
 					}
 				}
-				if (SelectedCommands == null)
+				if (SelectedCommand == null)
 				{
 					await Application.Current.MainPage.DisplayAlert("", lAccount.SelectCommandText, lAccount.OKText);
 					return;
 				}
-				Result = await App.Api.SendCommand(App.Api.SelectedDevice, SelectedCommands.CommandID);
+				Result = await App.Api.SendCommand(App.Api.SelectedDevice, SelectedCommand.CommandID);
 				Loading.IsRunning = false;
 				if (Result.Success)
 				{

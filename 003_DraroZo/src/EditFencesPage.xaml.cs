@@ -28,7 +28,7 @@ namespace DraroZo
 		private bool mPageReady = false;
 		private Coordinates mCenter = null;
 		private int mDpi = 4;
-		private double y = 0d;
+		private double mPanStartHeight = 0d;
 		private double mDeltaY = 0d;
 		private bool? mSwipeUp = null;
 		private int mGridHeight = 0;
@@ -58,9 +58,9 @@ namespace DraroZo
 
                 using (Stream stream = lAssembly.GetManifestResourceStream(lResourceName + "FencesMap.html"))
                 {
-                    using (StreamReader m_Reader = new StreamReader(stream))
+                    using (StreamReader lReader = new StreamReader(stream))
                     {
-                        lResult = m_Reader.ReadToEnd();
+                        lResult = lReader.ReadToEnd();
                     }
                 }
 
@@ -191,19 +191,19 @@ namespace DraroZo
 								// from the height captured at Started. Dragging up (negative
 								// TotalY) makes the panel taller. For example, starting at 280
 								// with TotalY = -10 and mDpi = 4 gives 320.
-								MapGrid.RowDefinitions[2].Height = new GridLength((y - (e.TotalY * mDpi)), GridUnitType.Absolute);
+								MapGrid.RowDefinitions[2].Height = new GridLength((mPanStartHeight - (e.TotalY * mDpi)), GridUnitType.Absolute);
 							}
 							else if (mSwipeUp.Value == false && e.TotalY > mDeltaY)
 							{
 								mDeltaY = e.TotalY;
-								MapGrid.RowDefinitions[2].Height = new GridLength((y - (e.TotalY * mDpi)), GridUnitType.Absolute);
+								MapGrid.RowDefinitions[2].Height = new GridLength((mPanStartHeight - (e.TotalY * mDpi)), GridUnitType.Absolute);
 							}
 						}
 						break;
 					case GestureStatus.Started:
 						// This captures the base height and resets the direction, so every pan is
 						// measured from the panel size when the gesture began.
-						y = MapGrid.RowDefinitions[2].Height.Value;
+						mPanStartHeight = MapGrid.RowDefinitions[2].Height.Value;
 						mDeltaY = 0d;
 						mSwipeUp = null;
 						break;
@@ -868,13 +868,13 @@ namespace DraroZo
 			}
 		}
 
-		private async void EditFence(Fence f)
+		private async void EditFence(Fence Fence)
 		{
 			try
 			{
 				if (mPageReady)
 				{
-					await webMap.EvaluateJavaScriptAsync(String.Format("EditFence({0})", f.DBID));
+					await webMap.EvaluateJavaScriptAsync(String.Format("EditFence({0})", Fence.DBID));
 				}
 			}
 			catch (Exception ex)

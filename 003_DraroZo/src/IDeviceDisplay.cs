@@ -6,7 +6,7 @@ namespace DraroZo
     public interface IDeviceDisplay
     {
         /// <summary>
-        /// get the screen densitty of the platform
+        /// get the screen density of the platform
         /// </summary>
         int GetDisplayDpi();
     }

@@ -18,7 +18,7 @@ namespace DraroZo
         int mCount=0;
         CacheModel mCache;
 
-        bool lLoginawait;
+        bool mLoggingIn;
         public MainPage(bool SuspendAutoLogin=false)
 		{
             
@@ -254,9 +254,9 @@ namespace DraroZo
 
         private async void CMBlack_Clicked(object sender, EventArgs e)
         {
-            if (lLoginawait==false)
+            if (mLoggingIn==false)
             {
-                lLoginawait = true;
+                mLoggingIn = true;
                 await Login(txtAccount.Text, txtPassword.Text, chkLogin.IsToggled, chkAutoLogin.IsToggled);
 
             }
@@ -307,7 +307,7 @@ namespace DraroZo
                 MainGrid.IsVisible = true;
                 Loading.IsVisible = false;
                 Loading.IsRunning = false;
-                lLoginawait = false;
+                mLoggingIn = false;
             }
         }
 
