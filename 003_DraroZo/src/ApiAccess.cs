@@ -26,9 +26,8 @@ namespace DraroZo
                 OneSignalSDK.Xamarin.OneSignal.Default.PushSubscriptionStateChanged += Default_PushSubscriptionStateChanged;
                 SetPushInfo();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                var message = e.ToString();
             }
         }
         #endregion

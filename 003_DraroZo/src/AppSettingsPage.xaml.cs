@@ -102,14 +102,12 @@ namespace DraroZo
 
         private async void ErrorLog_Clicked(object sender, EventArgs e)
         {
-            LogPage newPage = new LogPage(LogTypeEnum.ErrorLog);
-            await App.Current.MainPage.Navigation.PushModalAsync(newPage);
+            await App.Current.MainPage.Navigation.PushModalAsync(new LogPage(LogTypeEnum.ErrorLog));
         }
 
         private async void CallLog_Clicked(object sender, EventArgs e)
         {
-            LogPage newPage = new LogPage(LogTypeEnum.CallLog);
-            await App.Current.MainPage.Navigation.PushModalAsync(newPage);
+            await App.Current.MainPage.Navigation.PushModalAsync(new LogPage(LogTypeEnum.CallLog));
         }
     }
 }

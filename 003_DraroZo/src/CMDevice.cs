@@ -619,7 +619,7 @@ namespace DraroZo
                     return "charging.png";
                 }
 
-                if (BatteryLevel >= 0 && BatteryLevel <= 100 && BatteryLevel >= 0 && BatteryLevel <= 100)
+                if (BatteryLevel >= 0 && BatteryLevel <= 100)
                 {
                     if (BatteryLevel < 20)
                     {

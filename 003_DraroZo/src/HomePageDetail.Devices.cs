@@ -16,14 +16,13 @@ namespace DraroZo
             {
                 // An empty or null stream address is treated as the server being unreachable and
                 // no camera page is opened.
-                string ip = await App.Api.StreamUrl();
-                if (string.IsNullOrEmpty(ip))
+                string lUrl = await App.Api.StreamUrl();
+                if (string.IsNullOrEmpty(lUrl))
                 {
                     App.Api.ErrorHandler("Unable to contact the server at the moment. Please try again later.", LogItemTypeEnum.General);
                     return;
                 }
-                CameraWebPage cp = new CameraWebPage(ip);
-                await Application.Current.MainPage.Navigation.PushModalAsync(cp);
+                await Application.Current.MainPage.Navigation.PushModalAsync(new CameraWebPage(lUrl));
             }
             catch (Exception ex)
             {
@@ -251,7 +250,6 @@ namespace DraroZo
                     if (mCache != null && mCache.Follow != FollowEnum.FollowMe)
                     {
                         MainMap.Center = current_position;
-                        var mapSpan = Xamarin.Forms.Maps.MapSpan.FromCenterAndRadius(current_position, Xamarin.Forms.Maps.Distance.FromMiles(1));
                         if (FirstMapLoad)
                         {
                             FirstMapLoad = false;
@@ -264,7 +262,7 @@ namespace DraroZo
                     }
                     // mCache is not null-checked here, unlike the Follow test above, so a null
                     // cache with a non-null Device is reported through the catch below.
-                    if (Xamarin.Forms.Device.RuntimePlatform == "iOS" && mCache.Fences)
+                    if (Xamarin.Forms.Device.RuntimePlatform == Xamarin.Forms.Device.iOS && mCache.Fences)
                     {
                         MainMap.Fences = App.Api.Fences;
                     }
@@ -272,7 +270,7 @@ namespace DraroZo
             }
             catch (Exception ex)
             {
-                App.Api.ErrorHandler(ex.Message.ToString() + " occurred while selecting device B", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred while selecting device B", LogItemTypeEnum.General);
             }
         }
 
@@ -388,7 +386,7 @@ namespace DraroZo
                 }
             }
             catch (Exception ex)
-            { App.Api.ErrorHandler(ex.Message.ToString() + " occurred while selecting device A", LogItemTypeEnum.General); }
+            { App.Api.ErrorHandler(ex.Message + " occurred while selecting device A", LogItemTypeEnum.General); }
         }
 
         private void ClearMap()

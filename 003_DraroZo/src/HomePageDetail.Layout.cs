@@ -122,8 +122,7 @@ namespace DraroZo
             };
             Grid.SetRow(lvwDevices, 0);
             Grid.SetColumnSpan(lvwDevices, 4);
-            var deviceTemplate = CreateListDataTemplate();
-            lvwDevices.ItemTemplate = deviceTemplate;
+            lvwDevices.ItemTemplate = CreateListDataTemplate();
             DeviceGrid.Children.Add(lvwDevices);
 
             MainGrid.Children.Add(DeviceGrid);

@@ -87,7 +87,7 @@ namespace DraroZo
                 NavigationPage.SetHasNavigationBar(this, false);
 
                 Console.WriteLine(txtSearch.FontSize);
-                App.Api.DebugMessage += Api_DebugMessage; ;
+                App.Api.DebugMessage += Api_DebugMessage;
 
                 // mOtherUsers is created only when other users are shown, and the update handler
                 // is subscribed only in the same case. So the handler never sees a null list.
@@ -335,7 +335,7 @@ namespace DraroZo
             }
             catch (Exception ex)
             {
-                App.Api.ErrorHandler(ex.Message.ToString() + " occurred while selecting device A", LogItemTypeEnum.General);
+                App.Api.ErrorHandler(ex.Message + " occurred while selecting device A", LogItemTypeEnum.General);
             }
         }
 
@@ -737,9 +737,7 @@ namespace DraroZo
         {
             try
             {
-                CommandsPage lPage = new CommandsPage();
-
-                Application.Current.MainPage.Navigation.PushModalAsync((Page)lPage);
+                Application.Current.MainPage.Navigation.PushModalAsync(new CommandsPage());
             }
             catch (Exception ex)
             {

@@ -36,8 +36,7 @@ namespace DraroZo
 
             try
             {
-                HomePageMasterViewModel homePageMasterViewModel = new HomePageMaster.HomePageMasterViewModel();
-                BindingContext = homePageMasterViewModel;
+                BindingContext = new HomePageMasterViewModel();
                 ListView = MenuItemsListView;
 
                 imgCloseTap.Tapped += Close_Tapped;

@@ -135,7 +135,6 @@ namespace DraroZo
             }
             catch (Exception eR)
             {
-                String lTmp = eR.ToString();
                 Loading.IsRunning = false;
                 SplashGrid.IsVisible = false;
                 MainGrid.IsVisible = true;
@@ -273,8 +272,7 @@ namespace DraroZo
                 var lResult = await App.Api.Login(Account, Password, RememberMe, AutoLogin);
                 if (lResult == LoginResult.Success)
                 {
-                    var lRes = await App.Api.StartTracking(true);
-                    if (lRes == true)
+                    if (await App.Api.StartTracking(true))
                     {
 
 

@@ -1,6 +1,5 @@
 using Xamarin.Forms;
 using System.Collections.Generic;
-using System.Collections;
 namespace DraroZo
 {
     public class NativeListView : ListView
@@ -16,7 +15,7 @@ namespace DraroZo
                 SetValue(ItemsProperty, value);
                 // Items also feeds ItemsSource directly, so assigning it in code refreshes the
                 // list; a binding that only updates ItemsProperty bypasses this setter.
-                ItemsSource = (IEnumerable)value;
+                ItemsSource = value;
             }
         }
 

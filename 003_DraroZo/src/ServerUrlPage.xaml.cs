@@ -56,9 +56,7 @@ namespace DraroZo
 
         void AppSettings_Clicked(object sender, EventArgs e)
         {
-            var page = new AppSettingsPage();
-
-            Application.Current.MainPage.Navigation.PushModalAsync(page);
+            Application.Current.MainPage.Navigation.PushModalAsync(new AppSettingsPage());
         }
 
         void CMBlue_Clicked(object sender, EventArgs e)
