@@ -55,18 +55,18 @@ namespace DraroZo
                 lblTitle.Text = lAccount.AccountSettingsText;
                 btnSave.Text = lAccount.SaveText;
 
-                mDistances.Add(new BaseModel { ID = 0, Name = "mph" });
-                mDistances.Add(new BaseModel { ID = 1, Name = "kph" });
+                mDistances.Add(new BaseModel { ID = (int)DistanceUnit.Miles, Name = "mph" });
+                mDistances.Add(new BaseModel { ID = (int)DistanceUnit.Kilometers, Name = "kph" });
 
-                mFormats.Add(new BaseModel { ID = 0, Name = "day/month/year" });
-                mFormats.Add(new BaseModel { ID = 1, Name = "month/day/year" });
+                mFormats.Add(new BaseModel { ID = (int)DateFormat.GB, Name = "day/month/year" });
+                mFormats.Add(new BaseModel { ID = (int)DateFormat.US, Name = "month/day/year" });
 
-                mLanguages.Add(new BaseModel { ID = 0, Name = "English" });
-                mLanguages.Add(new BaseModel { ID = 1, Name = "French" });
-                mLanguages.Add(new BaseModel { ID = 2, Name = "Spanish" });
-                mLanguages.Add(new BaseModel { ID = 3, Name = "Dutch" });
-                mLanguages.Add(new BaseModel { ID = 4, Name = "German" });
-                mLanguages.Add(new BaseModel { ID = 5, Name = "Italian" });
+                mLanguages.Add(new BaseModel { ID = (int)Language.English, Name = "English" });
+                mLanguages.Add(new BaseModel { ID = (int)Language.French, Name = "French" });
+                mLanguages.Add(new BaseModel { ID = (int)Language.Spanish, Name = "Spanish" });
+                mLanguages.Add(new BaseModel { ID = (int)Language.Dutch, Name = "Dutch" });
+                mLanguages.Add(new BaseModel { ID = (int)Language.German, Name = "German" });
+                mLanguages.Add(new BaseModel { ID = (int)Language.Italian, Name = "Italian" });
 
                 lblSpeedText.Text = lAccount.UnitSpeedText;
                 lblDateText.Text = lAccount.DateFormatText;

@@ -64,8 +64,7 @@ namespace DraroZo
 
                 // 12 units per character, with a minimum of 8 characters. "VAN" gives 96, and the
                 // longest title of 19 characters gives 228. This expects a non-null Name.
-                var num = 8;
-                num = ListTitle.Length;
+                var num = ListTitle.Length;
                 if (num < 8)
                 {
                     num = 8;
